@@ -1,0 +1,26 @@
+namespace ZenviNo
+{
+    partial class C_CustomImage
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "C_CustomImage";
+            this.Size = new System.Drawing.Size(678, 556);
+            this.ResumeLayout(false);
+        }
+    }
+}
