@@ -2,17 +2,11 @@ using System;
 using System.Windows.Forms;
 using HalconDotNet;
 using ChoiceTech.Halcon.Control;
-using ChoiceTech.Halcon.Control.Model;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Newtonsoft.Json;
 using System.Diagnostics;
 using static ChoiceTech.Halcon.Control.HWindow_Final;
-using Garretor.VisionCore;
-using Garretor.VisionCore.Control;
-using static Garretor.VisionCore.VisionOperate;
-using ChoiceTech.UI.Tool;
-using ChoiceTech.UI.Controls;
 using System.Drawing;
 
 namespace ZenviNo
@@ -24,7 +18,7 @@ namespace ZenviNo
         public delegate void DTextStrChanged(int textStr);
         public event NclickDouble NDoubleclick;
         public delegate void NclickDouble(double Row, double Column,double relativerow,double relativecol);
-        private IsVision _ControlType = IsVision.unvision;
+        private ChoiceTech.Halcon.Control.IsVision _ControlType = ChoiceTech.Halcon.Control.IsVision.unvision;
         private Apply _use = Apply.unuse;
         private static object lockobj;
         private bool Controlopen = false;
@@ -47,7 +41,7 @@ namespace ZenviNo
                     C_ZaldeRen.Showxld += new showxld(TiedXld);
                     C_ZaldeRen.Showstr += new showstr(Tiedstr);
                     C_ZaldeRen.Showresult += new showresultstr(C_ZaldeRen_Showresult);
-                    VisionOperate.dumpWindow += new VisionOperate.DumpWindow(this.DumpWindow);
+                    VisionOperate.dumpWindow += new DumpWindow(this.DumpWindow);
 
                 }
             }
@@ -97,11 +91,11 @@ namespace ZenviNo
             // visibility as it is.
             set
             {
-                if(value==IsVision.vision)
+                if(value==ChoiceTech.Halcon.Control.IsVision.vision)
                 {
                      Imageselectid.Visible = true;
                 }
-                else if(value == IsVision.unvision)
+                else if(value == ChoiceTech.Halcon.Control.IsVision.unvision)
                 {
                     Imageselectid.Visible = false;
                 }

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using VisionCore.Common;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 
 

@@ -1,14 +1,11 @@
 using ChoiceTech.Halcon.Control;
 using Garretor.ZaldeRen.Properties;
-using QT.Common;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using VisionCore.Common;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
-using ZealVision.Permission;
 
 namespace ZenviNo
 {

@@ -21,7 +21,6 @@ using System.Threading.Plugin;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using WeifenLuo.WinFormsUI.Docking;
 
 namespace ZenviNo
 {
@@ -3698,7 +3697,7 @@ namespace ZenviNo
             // 
             this.hWindow_Final1.BackColor = Color.Transparent;
             this.hWindow_Final1.BorderStyle = BorderStyle.FixedSingle;
-            this.hWindow_Final1.ControlVision = IsVision.Vision;
+            this.hWindow_Final1.ControlVision = ChoiceTech.Halcon.Control.IsVision.vision;
             this.hWindow_Final1.DefaultText = "";
             this.hWindow_Final1.Dock = DockStyle.Fill;
             this.hWindow_Final1.DrawModel = false;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ChoiceTech.Halcon.Control;
-using Garretor.VisionCore.MyVisionOperator;
 
 namespace ZenviNo
 {

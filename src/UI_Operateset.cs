@@ -1,12 +1,10 @@
 using Controls;
 using HalconDotNet;
-using Garretor.VisionCore;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WeifenLuo.WinFormsUI.Docking;
 
 namespace ZenviNo
 {

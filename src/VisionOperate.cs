@@ -735,6 +735,7 @@ namespace ZenviNo
                                         job._logger?.LogInformation(Operatename + "操作类执行完成");
 
                                         GetAllResults(JobID);
+                                        Datalist?.Invoke(Operatename, MoudelResults);
                                         RunState = RunState.Stop;
                                         // Saving and display run on a pool thread so the worker
                                         // can return to waiting. Back-to-back single runs can

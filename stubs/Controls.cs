@@ -1,0 +1,2 @@
+// Temporary skeleton: type names only, to be replaced by the working stand-in.
+namespace Controls { public class CTextBox : System.Windows.Forms.UserControl {} public class CNumericUpDown : System.Windows.Forms.UserControl {} public class CButton : System.Windows.Forms.UserControl {} public class CComboBox : System.Windows.Forms.UserControl {} public class CCheckBox : System.Windows.Forms.UserControl {} }
