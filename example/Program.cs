@@ -1,0 +1,47 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using ZenviNo;
+
+namespace ZalbetoExample
+{
+    /// <summary>
+    /// A host program: it embeds C_ZaldeRen with a PLC panel and an image pane, logs the user in,
+    /// and closes the control on exit.
+    /// </summary>
+    internal static class Program
+    {
+        [STAThread]
+        private static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new MainForm());
+        }
+    }
+
+    internal class MainForm : Form
+    {
+        private readonly C_ZaldeRen zaldeRen;
+
+        public MainForm()
+        {
+            Text = "ZalbetoVision";
+            Size = new Size(1280, 800);
+            zaldeRen = new C_ZaldeRen { Dock = DockStyle.Fill };
+            // The host's login: an engineer may open the editor and change schemes.
+            zaldeRen.UpdataUser(User.Engineer);
+            var side = new Panel { Dock = DockStyle.Right, Width = 320 };
+            var plcImage = new C_PLCImage { Dock = DockStyle.Fill, TextStr = "1" };
+            var plcControl = new C_PLCcontrol(zaldeRen) { Dock = DockStyle.Top, Height = 320, TextStr = 1 };
+            if (zaldeRen.cloneobject.visionOperates.Count > 0)
+            {
+                C_PLCcontrol.Updatavision(zaldeRen.cloneobject.visionOperates[0], 0);
+            }
+            side.Controls.Add(plcImage);
+            side.Controls.Add(plcControl);
+            Controls.Add(zaldeRen);
+            Controls.Add(side);
+            FormClosing += (s, e) => zaldeRen.FromClose();
+        }
+    }
+}
