@@ -139,7 +139,7 @@ namespace ZenviNo
             // 
             // c_NdividualImage1
             // 
-            this.c_NdividualImage1.ControlVision = ZenviNo.IsVision.unvision;
+            this.c_NdividualImage1.ControlVision = ChoiceTech.Halcon.Control.IsVision.unvision;
             this.c_NdividualImage1.DefaultText = 1;
             this.c_NdividualImage1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.c_NdividualImage1.IsApply = ZenviNo.Apply.use;
