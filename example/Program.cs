@@ -41,7 +41,12 @@ namespace ZalbetoExample
             side.Controls.Add(plcControl);
             Controls.Add(zaldeRen);
             Controls.Add(side);
-            FormClosing += (s, e) => zaldeRen.FromClose();
+            // The control asks the user unless it saves on exit; the window stays when declined.
+            FormClosing += (s, e) =>
+            {
+                zaldeRen.FromClose();
+                e.Cancel = !Machine.willExit;
+            };
         }
     }
 }

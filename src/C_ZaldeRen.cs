@@ -156,7 +156,6 @@ namespace ZenviNo
                     // receives all image, text and state callbacks from the engine.
                     if (cloneobject == null) cloneobject = new Cloneobject();
                     // Cloneobject.Instance is a separate shared object from the cloneobject field.
-                    // Delectopera fills the combo box from the Instance list.
                     if (Cloneobject.Instance.visionOperates == null) Cloneobject.Instance.visionOperates = new List<VisionOperate>();
                     // Inicontrolo may replace cloneobject with the loaded recipe, so it must run
                     // after the default object exists.
@@ -358,11 +357,9 @@ namespace ZenviNo
                     cloneobject.visionOperates[i].Index = i;
                 }
                 Operaterun.Items.Clear();
-                // The combo box is refilled from Cloneobject.Instance, not from the cloneobject
-                // field.
-                for (int i = 0; i < Cloneobject.Instance.visionOperates.Count; i++)
+                for (int i = 0; i < cloneobject.visionOperates.Count; i++)
                 {
-                    Operaterun.Items.Add(Cloneobject.Instance.visionOperates[i].Operatename);
+                    Operaterun.Items.Add(cloneobject.visionOperates[i].Operatename);
                 }
             }
             catch (Exception)
@@ -1243,7 +1240,7 @@ namespace ZenviNo
                     {
                         // The operation set is loaded only if a MainOpera file of the same name
                         // exists. Otherwise the current operations stay.
-                        Cloneobject.LoadProject(this, cfiles[i]);
+                        cloneobject = Cloneobject.LoadProject(this, cfiles[i]);
                     }
                 }
                 Cthreadname.Items.Clear();
@@ -1357,7 +1354,7 @@ namespace ZenviNo
                     string fileName = Path.GetFileNameWithoutExtension(cfiles[i]);
                     if (fileName == solutionstr)
                     {
-                        Cloneobject.LoadProject(this, cfiles[i]);
+                        cloneobject = Cloneobject.LoadProject(this, cfiles[i]);
                     }
                 }
                 Cthreadname.Items.Clear();

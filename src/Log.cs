@@ -31,9 +31,16 @@ namespace ZenviNo
             lock (locker)
             {
                 string dir = Configuration.Systempath + @"\Log";
-                Directory.CreateDirectory(dir);
-                File.AppendAllText(dir + @"\" + kind + "_" + DateTime.Now.ToString("yyyyMMdd") + ".txt",
-                    DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + "  " + text + Environment.NewLine);
+                try
+                {
+                    Directory.CreateDirectory(dir);
+                    File.AppendAllText(dir + @"\" + kind + "_" + DateTime.Now.ToString("yyyyMMdd") + ".txt",
+                        DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + "  " + text + Environment.NewLine);
+                }
+                catch (IOException)
+                {
+                    //日志写不进去时不影响程序（如退出时文件被占用）
+                }
             }
         }
     }

@@ -20,7 +20,8 @@ namespace ZenviNo
             //插件列表
             PluginSerice.LoadPlugins();
 
-            //相机：Config\Camera 下每个子文件夹一台
+            //相机：Config\Camera 下每个子文件夹一台；Config\Image 存各相机最后一帧（取图失败时的备用图）
+            Directory.CreateDirectory(Configuration.Systempath + @"\Config\Image");
             if (Machine.Camercheck)
                 CamerProject.Instance.OpenDevices(Configuration.Systempath + @"\Config\Camera");
 

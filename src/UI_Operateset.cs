@@ -424,6 +424,7 @@ namespace ZenviNo
                     // whole steps.
                     Log.SaveLog(m_AcqDevice.m_CamName + "相机曝光", m_AcqDevice.m_ExposeTime.ToString(), value.ToString());
                     m_AcqDevice.SetExposureTime(value);
+                    visionOperate.m_ExposeTime = (float)value;
                     if (this.C_ZaldeRen.displayImageMode)
                     {
 

@@ -2137,6 +2137,7 @@ namespace ZenviNo
             {
                 m_AcqDevice = CamerProject.Instance.AcqDeviceList[CamerID];
                 m_AcqDevice.SetExposureTime(ExposeTime);
+                m_ExposeTime = ExposeTime;
                 Thread.Sleep(10);
             }
         }
