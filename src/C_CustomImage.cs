@@ -51,7 +51,7 @@ namespace ZenviNo
                 tlp.RowStyles.Add(new RowStyle(SizeType.Percent, 100 / r));
                 for (int j = 0; j < c; j++)
                 {
-                    tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100 / c));
+                    if (i == 0) tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100 / c));
                     c_NdividualImages[j + i * c] = new C_NdividualImage();
                     c_NdividualImages[j + i * c].TextStr = j + i * c + 1;
                     c_NdividualImages[j + i * c].Dock = DockStyle.Fill;

@@ -9,6 +9,7 @@ using ChoiceTech.Halcon.Control;
 using HalconDotNet;
 using Xunit;
 using ZenviNo;
+using WinControl = System.Windows.Forms.Control;
 
 namespace Garretor.ZalbetoVision.Tests
 {
@@ -18,7 +19,6 @@ namespace Garretor.ZalbetoVision.Tests
         private Cthread job;
 
         /// <summary>A tool that gives one 结果文字 output of a fixed text.</summary>
-        [Serializable]
         private class TextTool : ModuleObjBase
         {
             private readonly string text;
@@ -30,7 +30,7 @@ namespace Garretor.ZalbetoVision.Tests
             }
         }
 
-        /// <summary>Starts the control with job 流程0 [采集图像, 记录结果] and two stations reading a 40x30 file; station 2 shows the origin cross.</summary>
+        /// <summary>Job 流程0 [采集图像, 记录结果]; two stations read a 40x30 file; only station 2 shows the origin cross.</summary>
         private List<VisionOperate> Stations()
         {
             Start();
@@ -47,10 +47,8 @@ namespace Garretor.ZalbetoVision.Tests
                 op.Fileimage = file;
             }
             Control.cloneobject.visionOperates[0].Showorigin = false;
-            VisionOperate second = Control.cloneobject.visionOperates[1];
-            second.Showorigin = true;
-            second.OringinX = 10;
-            second.OringinY = 5;
+            Control.cloneobject.visionOperates[1].OringinX = 10;
+            Control.cloneobject.visionOperates[1].OringinY = 5;
             return Control.cloneobject.visionOperates;
         }
 
@@ -81,16 +79,16 @@ namespace Garretor.ZalbetoVision.Tests
         private HWindow_Final Whole => (HWindow_Final)typeof(C_ZaldeRen).GetField("hWindow_Final1", Any).GetValue(Control);
 
         /// <summary>Window n of a layout (by Tag), or of the custom grid (the pane numbered n).</summary>
-        private static HWindow_Final Window(System.Windows.Forms.Control parent, int n)
+        private static HWindow_Final Window(WinControl parent, int n)
         {
             if (parent is C_CustomImage)
                 return All(parent).OfType<C_NdividualImage>().First(p => p.TextStr == n).hWindow_Final1;
             return All(parent).OfType<HWindow_Final>().FirstOrDefault(w => w.Tag?.ToString() == n.ToString());
         }
 
-        private static IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
+        private static IEnumerable<WinControl> All(WinControl parent)
         {
-            foreach (System.Windows.Forms.Control child in parent.Controls)
+            foreach (WinControl child in parent.Controls)
             {
                 yield return child;
                 foreach (var inner in All(child)) yield return inner;
@@ -128,19 +126,17 @@ namespace Garretor.ZalbetoVision.Tests
         [Fact]
         public void EveryLayoutShowsARunInTheWindowOfItsStation()
         {
-            List<VisionOperate> ops = Stations();
-            var layouts = new System.Windows.Forms.Control[] { C_OneImage.M_instance, C_TwoImage.M_instance, C_ThreeImage.M_instance,
+            Stations();
+            var layouts = new WinControl[] { C_OneImage.M_instance, C_TwoImage.M_instance, C_ThreeImage.M_instance,
                 C_FourImage.M_instance, C_SixImageo.M_instance, C_SixImaget.M_instance, C_NineImage.M_instance, Control.c_CustomImage1, null };
             for (int item = 0; item < layouts.Length; item++)
             {
                 PickLayout(item);
                 int station = item == 0 ? 1 : 2;
                 HWindow_Final window = layouts[item] == null ? Whole : Window(layouts[item], station);
-                Assert.True(window.Visible || layouts[item].Visible);
-                ops[station - 1].RunOnce("流程0");
-                // the verdict of 记录结果, drawn from its 结果文字 output in image coordinates (panes take no 结果文字)
-                string verdict = layouts[item] is C_CustomImage ? "OK|green|2,2" : "OK|green|20,80|30|image";
-                PumpUntil(() => Shows(window, verdict));
+                Assert.True(window.Visible);
+                // the verdict of 记录结果 from its 结果文字 output, in image coordinates (panes take no 结果文字)
+                Run(station, window, layouts[item] is C_CustomImage ? "OK|green|2,2" : "OK|green|20,80|30|image");
                 Assert.Equal(40, window.hv_imageWidth);
                 Assert.Contains(Marks(window), m => m.StartsWith("OK|green|") && m.EndsWith("window"));
                 // the origin cross of station 2: a column at OringinX and a row at OringinY, over the whole image
@@ -158,9 +154,9 @@ namespace Garretor.ZalbetoVision.Tests
             Stations();
             Run(1, Whole);
             Button("toolStripButton3").PerformClick();
-            Pump(300); Console.WriteLine("DBG " + ((ToolStripComboBox)Button("Operaterun")).SelectedIndex + " " + (Whole.Image != null) + " " + string.Join(" ; ", Marks(Whole)));
-            // unbound, the cross is drawn whatever Showorigin says, in the default colour
-            PumpUntil(() => Whole.Image != null && Marks(Whole).SequenceEqual(new[] { "xld|green|5,0;5,40", "xld|green|0,0;30,0" }));
+            // unbound, the cross of station 1 (origin 0,0) is drawn whatever Showorigin says, in the default colour
+            Assert.Equal(40, Whole.hv_imageWidth);
+            Assert.Equal(new[] { "xld|green|0,0;0,40", "xld|green|0,0;30,0" }, Marks(Whole));
         }
 
         [Fact]

@@ -178,6 +178,7 @@ namespace Garretor.ZalbetoVision.Tests
             Assert.True(save.ModuleParam.IsUse);
             Assert.True(acquire.Saveimg);
             PumpUntil(() => Directory.Exists(folder) && Directory.GetFiles(folder, "*.jpg").Length > 2);
+            op.VisionWait.Reset();
             op.RunStop();
             op.VisionWait.WaitOne(1000);
             Assert.False(save.ModuleParam.IsUse);
