@@ -27,8 +27,7 @@ namespace Garretor.ZalbetoVision.Tests
             Root = Path.Combine(Path.GetTempPath(), "zalbeto-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Root);
             Configuration.Systempath = Root;
-            typeof(Project).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            Cloneobject.Instance = null;
+            ResetProject();
             CamerProject.Instance.AcqDeviceList.Clear();
             Machine._User = User.Operator;
             Machine.programtitlenum = programnum.Prama0;
@@ -44,6 +43,21 @@ namespace Garretor.ZalbetoVision.Tests
             Host.Show();
             Pump(200);
             return Control;
+        }
+
+        private static void ResetProject()
+        {
+            typeof(Project).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Cloneobject.Instance = null;
+        }
+
+        /// <summary>Closes the host and starts a fresh control on the same folder, as a host program started again does.</summary>
+        protected void Restart()
+        {
+            Host.Close();
+            Host.Dispose();
+            ResetProject();
+            Start();
         }
 
         protected static void Pump(int ms)

@@ -56,15 +56,6 @@ namespace Garretor.ZalbetoVision.Tests
                 Get<ToolStripMenuItem>(f, menuItem).PerformClick();
         }
 
-        private void Restart()
-        {
-            Host.Close();
-            Host.Dispose();
-            typeof(Project).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            Cloneobject.Instance = null;
-            Start();
-        }
-
         [Fact]
         public void AddFromHostAndFromDialogSavesWithBackup()
         {

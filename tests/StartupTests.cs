@@ -14,16 +14,6 @@ namespace Garretor.ZalbetoVision.Tests
         private string[] Items(string combo) =>
             ((ToolStripComboBox)typeof(C_ZaldeRen).GetField(combo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(Control)).Items.Cast<string>().ToArray();
 
-        /// <summary>Closes the host and starts a fresh control on the same folder, as a host program started again does.</summary>
-        private void Restart()
-        {
-            Host.Close();
-            Host.Dispose();
-            typeof(Project).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            Cloneobject.Instance = null;
-            Start();
-        }
-
         [Fact]
         public void StartWithoutConfigWritesDefaultsAndLoadsBlankScheme()
         {
