@@ -7,7 +7,7 @@ namespace ZalbetoExample
 {
     /// <summary>
     /// A host program: it embeds C_ZaldeRen with a PLC panel and an image pane, logs the user in,
-    /// and closes the control on exit.
+    /// shows the tool windows and the panel's verdicts it is handed, and closes the control on exit.
     /// </summary>
     internal static class Program
     {
@@ -37,6 +37,9 @@ namespace ZalbetoExample
             {
                 C_PLCcontrol.Updatavision(zaldeRen.cloneobject.visionOperates[0], 0);
             }
+            // The editor's 打开工具 hands the tool's window to the host; the panel's verdict goes to the title.
+            C_ZaldeRen.Openfrm += frm => frm.Show();
+            C_PLCcontrol.Ctheadstate += result => Text = "ZalbetoVision - " + result;
             side.Controls.Add(plcImage);
             side.Controls.Add(plcControl);
             Controls.Add(zaldeRen);

@@ -186,6 +186,8 @@ namespace ZenviNo
 
             Filename = "C://GarreTor//" + visionOperate.Operatename + "_" + jobid.ToString();
 
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Filename));
+
         }
 
 

@@ -21,16 +21,20 @@ namespace Garretor.ZalbetoVision.Tests
         private VisionOperate op;
         private readonly List<VResult> verdicts = new List<VResult>();
         private readonly StateRun onVerdict;
+        private readonly string workingFolder = Environment.CurrentDirectory;
 
         public PlcControlTests()
         {
             onVerdict = r => verdicts.Add(r);
             C_PLCcontrol.Ctheadstate += onVerdict;
+            // The panel's file name is relative to the working folder, as the program is started.
+            Environment.CurrentDirectory = Root;
         }
 
         public override void Dispose()
         {
             C_PLCcontrol.Ctheadstate -= onVerdict;
+            Environment.CurrentDirectory = workingFolder;
             base.Dispose();
         }
 
@@ -55,7 +59,6 @@ namespace Garretor.ZalbetoVision.Tests
             op.Camerselect = ImageSourceMode.local;
             op.Fileimage = WriteImageFile(Path.Combine(Root, "img"), "a.png", 64, 48);
             C_PLCcontrol.Updatavision(op, 0);
-            C_PLCcontrol.Filename = Path.Combine(Root, "plc");
             plc = new C_PLCcontrol(Control) { Dock = DockStyle.Right, Width = 300, TextStr = 1 };
             Host.Controls.Add(plc);
             Pump(100);
@@ -71,7 +74,7 @@ namespace Garretor.ZalbetoVision.Tests
             ((ToolStripButton)Member(plc, button)).PerformClick();
         }
 
-        private string Saved => Path.Combine(Root, "plc.bmp");
+        private string Saved => C_PLCcontrol.Filename + ".bmp";
 
         [Fact]
         public void RerunReportsVerdictOfTheJobByTimer()

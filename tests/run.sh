@@ -7,6 +7,5 @@ dotnet build example/ZalbetoExample.csproj -nologo -v q
 dotnet build tests/Garretor.ZalbetoVision.Tests.csproj -nologo -v q
 export MONO_IOMAP=all
 out=tests/bin/Debug/net48
-if [ -n "${BUILD_SLOT:-}" ]; then out=/tmp/build.$BUILD_SLOT/Garretor.ZalbetoVision.Tests/bin/Debug/net48; fi
 xvfb-run -a -s "-screen 0 1280x1024x24" \
     mono "$out/xunit.console.exe" "$out/Garretor.ZalbetoVision.Tests.dll" -parallel none -noappdomain -noshadow "$@"
