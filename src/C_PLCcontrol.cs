@@ -186,8 +186,6 @@ namespace ZenviNo
 
             Filename = "C://GarreTor//" + visionOperate.Operatename + "_" + jobid.ToString();
 
-            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Filename));
-
         }
 
 
@@ -320,6 +318,7 @@ namespace ZenviNo
 
         public void SaveImg()
         {
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Filename));
             switch (savetype)
             {
                 case Savetype.dumpwin:
