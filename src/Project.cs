@@ -122,12 +122,10 @@ namespace ZenviNo
         }
 
         /// <summary>
-        /// 读取 SaveParam 保存的项目参数（文件不存在时保留默认值）
+        /// 读取 SaveParam 保存的项目参数
         /// </summary>
         internal static void ReadParam()
         {
-            if (!File.Exists(ParamPath))
-                return;
             Project p;
             using (Stream stream = new FileStream(ParamPath, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
