@@ -105,6 +105,12 @@ namespace ZenviNo
         }
         private void TcpRecorderControl_Disposed(object sender, System.EventArgs e)
         {
+            // A disposed pane leaves the static broadcasts it joined in the constructor.
+            C_ZaldeRen.Alineimage -= new showImage(Tiedimage);
+            C_ZaldeRen.Showxld -= new showxld(TiedXld);
+            C_ZaldeRen.Showstr -= new showstr(Tiedstr);
+            C_ZaldeRen.Showresult -= new showresultstr(C_ZaldeRen_Showresult);
+            VisionOperate.dumpWindow -= new DumpWindow(this.DumpWindow);
             if (this.IsDisposed) return;
             else Controlopen = false;
         }

@@ -53,8 +53,7 @@ namespace ZenviNo
 
                 lock (lockobj)
                 {
-                    // These are static events; instances stay subscribed after disposal, since no
-                    // handler in the code here removes them.
+                    // These are static events; TcpRecorderControl_Disposed removes them again.
                     C_ZaldeRen.Alineimage += Tiedimage;
 
                     C_ZaldeRen.Showxld += TiedXld;
@@ -122,6 +121,14 @@ namespace ZenviNo
 
         private void TcpRecorderControl_Disposed(object sender, EventArgs e)
         {
+            C_ZaldeRen.Alineimage -= Tiedimage;
+
+            C_ZaldeRen.Showxld -= TiedXld;
+
+            C_ZaldeRen.Showstr -= Tiedstr;
+
+            VisionOperate.dumpWindow -= DumpWindow;
+
             // Disposed is raised after disposal, so IsDisposed is normally true and Controlopen is
             // left as it was.
             if (IsDisposed)

@@ -62,9 +62,9 @@ namespace ZenviNo
 
                 c_ZaldeRen1 = c_ZaldeRen;
 
-                // Subscribed only at run time, and never removed in the code here, so the static
-                // event keeps this instance reachable after disposal.
+                // Subscribed only at run time, and removed again when the panel is disposed.
                 C_ZaldeRen.Ctheadstate += new StateCthead(C_ZaldeRen_Ctheadstate);
+                Disposed += (s, e) => C_ZaldeRen.Ctheadstate -= C_ZaldeRen_Ctheadstate;
             }
 
         }

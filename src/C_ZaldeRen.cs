@@ -282,9 +282,11 @@ namespace ZenviNo
                 // Program.Main is called after the recipe is loaded.
                 Program.Main();
             }
-            catch 
+            catch (Exception e)
             {
-                
+                // A failed load is logged and handed to the constructor, which reports it.
+                Log.SaveError(e);
+                throw;
             }
         }
         public void DelectDirectory(string imageSavePath)
@@ -1198,13 +1200,11 @@ namespace ZenviNo
                 }
                 if (!fileok)
                 {
-                    // Only the Normal folder set falls back to Backup. That fallback also switches
-                    // Machine.selectser to Backup for all later imports.
+                    // Only the Normal folder set falls back to Backup, for this import alone.
                     if (Machine.selectser == Selectser.Nomal)
                     {
                         Vfiles = Directory.GetFiles(Configuration.Systempath + "\\Config\\Backup\\Project\\Vision");
                         cfiles = Directory.GetFiles(Configuration.Systempath + "\\Config\\Backup\\Project\\MainOpera");
-                        Machine.selectser = Selectser.Backup;
                         for (int i = 0; i < Vfiles.Length; i++)
                         {
                             string fileName = Path.GetFileNameWithoutExtension(Vfiles[i]);
@@ -2311,7 +2311,7 @@ namespace ZenviNo
                         // a[i] marks which of the 15 columns in b are shown. Column 0 (the
                         // operation name) is always on, and the index of a matches the index of b.
                         bool[] a = new bool[] {true, false, false, false, false, false, false, false, false, false, false, false, false,false,false};//项是否存储，索引从1开始
-                        string[] b = new string[] { "操作类名称", "X坐标", "Y坐标", "角度","最小分数", "缩放比例", "像素比例", "原点X坐标", "原点Y坐标", "半径", "圆度", "直径", "距离" ,"检测结果", "模板序号" };//表格列标题
+                        string[] b = new string[] { "操作类名称", "X坐标", "Y坐标", "角度","最小分数", "缩放比例", "像素比例", "原点X坐标", "原点Y坐标", "半径", "圆度", "直径", "距离" ,"模板序号", "检测结果" };//表格列标题
 
                         string[] s = new string[15];
                         string[] p = new string[data_n + 1];
@@ -2459,13 +2459,12 @@ namespace ZenviNo
                                 }
                                 resuleteme.Add(a12);
                             }
-                            // Model number is appended before the result text, while the column
-                            // order in b puts 检测结果 (13) before 模板序号 (14). Cell order follows the
-                            // order of resuleteme.
+                            // Model number is appended before the result text, as b puts 模板序号
+                            // (13) before 检测结果 (14). Cell order follows the order of resuleteme.
                             if (commonResults[data_n].ModelNum != -9999)
                             {
                                 count++;
-                                a[14] = true;
+                                a[13] = true;
                                 List<string> a12 = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
@@ -2476,7 +2475,7 @@ namespace ZenviNo
                             if (commonResults[data_n].str != string.Empty && commonResults[data_n].str != null)
                             {
                                 count++;
-                                a[13] = true;
+                                a[14] = true;
                                 List<string> a12 = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
@@ -2549,15 +2548,14 @@ namespace ZenviNo
                             else
                                 resule13.Clear();
                             // Columns are added in the order of b for every flag set in a. The
-                            // regrouping below runs once per data column and rebuilds resulelase
-                            // each time.
+                            // regrouping below runs once, when the last data column is added.
                             for (int i = 0; i < 15; i++)
                             {
                                 if (a[i])
                                 {
                                     listView1.Columns.Add(b[i], widthlistview, System.Windows.Forms.HorizontalAlignment.Left);
 
-                                    if (i > 0)//从索引一开始，与表格踪迹数相对应
+                                    if (i > 0 && listView1.Columns.Count == count + 1)//从索引一开始，与表格踪迹数相对应
                                     {
                                         if (resulelase == null)
                                             resulelase = new List<List<string>>();
@@ -3020,9 +3018,9 @@ namespace ZenviNo
             displayImageMode = false;
             if (Operaterun.SelectedIndex != -1)
             {
-                // selectstr keeps the text from the previous selection change, and when it is
-                // non-empty that name picks the operation. selectstr is then updated to the
-                // current text.
+                // selectstr takes the current text first, and when it is non-empty that name
+                // picks the operation.
+                selectstr = Operaterun.Text;
                 if (selectstr != "")
                 {
                     Operatetool = cloneobject.visionOperates.FirstOrDefault(c => c.Operatename == selectstr);
@@ -3031,19 +3029,16 @@ namespace ZenviNo
                 {
                     Operatetool = cloneobject.visionOperates.FirstOrDefault(c => c.Operatename == Operaterun.Text);
                 }
-
-                selectstr = Operaterun.Text;
             }
             SelectMode = true;
             toolStripButton7.Text = "实时采集";
             toolStripButton7.Image = Resources.相机__2_;
-            // The redraw is guarded by the null check, but the camera block below is not and reads
-            // Operatetool.CamerID directly.
+            // Both the redraw and the camera block below need an operation.
             if (Operatetool != null)
                 Showimage((Operatetool.Index + 1).ToString(), "- - -", Operatetool.himage, VisionOperate.Camermodel.runcthread);
             {
                 // Changing the operation turns off real-time mode on that operation's camera.
-                if (CamerProject.Instance.AcqDeviceList.Count > Operatetool.CamerID)
+                if (Operatetool != null && CamerProject.Instance.AcqDeviceList.Count > Operatetool.CamerID)
                 {
                     m_AcqDevice = CamerProject.Instance.AcqDeviceList[Operatetool.CamerID];
                     m_AcqDevice.RealTime = false;
@@ -3136,8 +3131,9 @@ namespace ZenviNo
             if (Operaterun.SelectedIndex != -1)
             {
                 Operatetool = cloneobject.visionOperates.FirstOrDefault(c => c.Operatename == Operaterun.Text);
-                // The icon and text show the action the next click will perform.
-                if (Operatetool.RunMode == RunMode.Single)
+                // The icon and text show the action the next click will perform. With no station
+                // behind the entry, the click starts on the first one.
+                if (Operatetool == null || Operatetool.RunMode == RunMode.Single)
                 {
                     toolStripButton8.Image = Resources.循环2;
                     toolStripButton8.Text = "连续运行";
@@ -3200,7 +3196,8 @@ namespace ZenviNo
             if (Operaterun.SelectedIndex != -1)
             {
                 Operatetool = cloneobject.visionOperates.FirstOrDefault(c => c.Operatename == Operaterun.Text);
-                Operatetool.MultipleframeModel = false;
+                if (Operatetool != null)
+                    Operatetool.MultipleframeModel = false;
                 Thread.Sleep(2);
             }
             if (Operatetool == null)
@@ -3339,10 +3336,10 @@ namespace ZenviNo
                             catch (Exception ee)
                             {
                                 UI_Out.M_instance.Output("实时采集异常！", Color.Red);
-                                // Any exception ends live view by calling the click handler again.
-                                // displayImageMode is still true at this point, so the handler
+                                // Any exception ends live view by calling the click handler again,
+                                // on the UI thread. displayImageMode is still true, so the handler
                                 // takes its stop branch and resets the button and flags.
-                                toolStripButton7_Click(sender, e);
+                                BeginInvoke(new EventHandler(toolStripButton7_Click), sender, e);
                                 Log.SaveError(ee);
 
                             }

@@ -88,7 +88,7 @@ namespace ZenviNo
                         Log.SaveError(ex);
                     }
                 }
-                else
+                // The operations are saved whether or not the folder had to be created first.
                 {
                     try
                     {
@@ -122,8 +122,8 @@ namespace ZenviNo
 
 
 
-                        formatter.Serialize(stream, this);
-                        stream.Close();
+                        using (stream)
+                            formatter.Serialize(stream, this);
                         UI_Out.M_instance.OutputMsg("保存操作类成功", System.Drawing.Color.Black);
                         //************************************添加备份文件夹*************************//
                         if (!Directory.Exists(Configuration.Systempath + @"\Config\Backup\Project\MainOpera"))
@@ -226,8 +226,8 @@ namespace ZenviNo
                         break;
                 }//创建文件
 
-                formatter.Serialize(stream, this);
-                stream.Close();
+                using (stream)
+                    formatter.Serialize(stream, this);
                 UI_Out.M_instance.OutputMsg("保存操作类成功", System.Drawing.Color.Black);
             }
             catch(Exception ex)
@@ -421,9 +421,8 @@ namespace ZenviNo
             try
             {
                 IFormatter formatter = new BinaryFormatter();
-                Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None);
-                _instance = (Cloneobject)formatter.Deserialize(stream);
-                stream.Close();
+                using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None))
+                    _instance = (Cloneobject)formatter.Deserialize(stream);
                 if (_instance.visionOperates != null)
                 {
                     if (_instance.visionOperates.Count > 0)
@@ -473,9 +472,8 @@ namespace ZenviNo
                     if (File.Exists(pathna))
                     {
                         IFormatter formatter = new BinaryFormatter();
-                        Stream stream = new FileStream(pathna, FileMode.Open, FileAccess.Read, FileShare.None);
-                        _instance = (Cloneobject)formatter.Deserialize(stream);
-                        stream.Close();
+                        using (Stream stream = new FileStream(pathna, FileMode.Open, FileAccess.Read, FileShare.None))
+                            _instance = (Cloneobject)formatter.Deserialize(stream);
                         if (_instance.visionOperates != null)
                         {
                             if (_instance.visionOperates.Count > 0)

@@ -707,12 +707,13 @@ namespace ZenviNo
         {
             // DownScale (1–9 from the designer, whole numbers) is written to both the operation
             // and its camera device, and it is not logged. If CamerID is out of range, neither is
-            // changed.
+            // changed; an empty device slot leaves the device out.
             if (CamerProject.Instance.AcqDeviceList.Count > visionOperate.CamerID)
             {
                 this.m_AcqDevice = CamerProject.Instance.AcqDeviceList[visionOperate.CamerID];
                 visionOperate.DownScale = (int)value;
-                m_AcqDevice.DownScale = (int)value;
+                if (m_AcqDevice != null)
+                    m_AcqDevice.DownScale = (int)value;
             }
         }
         //手动地址

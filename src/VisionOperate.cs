@@ -634,7 +634,7 @@ namespace ZenviNo
                                     // JobID is switched to that job as well, so result collection,
                                     // image saving and the next single run all use the fallback
                                     // job.
-                                    if (job.jobFailGo != string.Empty && job.jobFailGo != null)
+                                    if (job.jobFailGo != string.Empty && job.jobFailGo != null && Cthread.FindJobByName(job.jobFailGo) != null)
                                     {
                                         job._logger?.LogInformation("流程[" + job.jobName + "]失败跳转到流程[" + job.jobFailGo + "]");
                                         JobID = Cthread.FindJobByName(job.jobFailGo).ProjectInfo.ProjectID;
@@ -811,7 +811,7 @@ namespace ZenviNo
                                                         {
                                                             HImage image = new HImage(_Hobject);
                                                             image = Painrgb(job, image, 255, 0, 0);
-                                                            image?.WriteImage("jpg", 0, imageresultPath);
+                                                            image?.WriteImage("jpg", 0, resshorid + "inspect.jpg");
                                                         }
                                                         // Runtu belongs to the UI thread, so its Enabled
                                                         // state is changed through Invoke. This blocks the
@@ -1975,10 +1975,10 @@ namespace ZenviNo
                 Rectangle Rect = new Rectangle(0, 0, Width, Height);
                 System.Drawing.Imaging.BitmapData BitmapData = TempBitmap.LockBits(Rect, System.Drawing.Imaging.ImageLockMode.ReadOnly,
                     TempBitmap.PixelFormat);
-                // Reads the locked pixels as 4-byte "rgbx" with a row length equal to Width. The
+                // Reads the locked pixels as 4-byte "bgrx" with a row length equal to Width. The
                 // temporary bitmap is copied from Image with its own pixel format, and HALCON
                 // copies the data before UnlockBits.
-                HOperatorSet.GenImageInterleaved(out _Hobject, BitmapData.Scan0, "rgbx", Width, Height,
+                HOperatorSet.GenImageInterleaved(out _Hobject, BitmapData.Scan0, "bgrx", Width, Height,
                 0, "byte", Width, Height, 0, 0, -1, 0);
                 TempBitmap.UnlockBits(BitmapData);
 
@@ -2288,10 +2288,9 @@ namespace ZenviNo
             {
                 m_AutoResetEvent = new AutoResetEvent(false);
             }
-            m_AutoResetEvent.Set();
-            // The worker reads RunMode after it wakes, so the mode it sees depends on whether this
-            // line runs before the worker reaches its check.
+            // The worker reads RunMode after it wakes, so the mode is set before it is woken.
             RunMode = RunMode.Run;
+            m_AutoResetEvent.Set();
         }
         /// <summary>
         /// 手动单次运行

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using HalconDotNet;
 using Xunit;
@@ -72,6 +73,29 @@ namespace Garretor.ZalbetoVision.Tests
                 HImage last = op.himage;
                 Pump(400);
                 Assert.Same(last, op.himage);
+            }
+            finally
+            {
+                C_ZaldeRen.Alineimage -= onShow;
+            }
+        }
+
+        [Fact]
+        public void LiveViewEndsOnTheUIThreadWhenAFrameFails()
+        {
+            WriteImageFile(CamFolder, "a.png", 40, 30);
+            File.WriteAllBytes(Path.Combine(CamFolder, "b.png"), new byte[] { 1, 2, 3, 4 });
+            Station();
+            var threads = new List<int>();
+            showImage onShow = (window, image, operaid) => { lock (threads) threads.Add(Thread.CurrentThread.ManagedThreadId); };
+            C_ZaldeRen.Alineimage += onShow;
+            try
+            {
+                ToolStripItem live = ToolbarButton("实时采集");
+                live.PerformClick();
+                PumpUntil(() => live.Text == "实时采集");
+                Pump(200);
+                lock (threads) Assert.Equal(Thread.CurrentThread.ManagedThreadId, threads.Last());
             }
             finally
             {

@@ -16,6 +16,7 @@ namespace Garretor.ZalbetoVision.Tests
     public class DisplayTests : ControlTest
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        private const BindingFlags Static = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static;
         private Cthread job;
 
         /// <summary>A tool that gives one 结果文字 output of a fixed text.</summary>
@@ -261,6 +262,37 @@ namespace Garretor.ZalbetoVision.Tests
             Assert.Null(panes[0].hWindow_Final1.Image);
             string dir = Path.Combine(Root, "ResultImage", DateTime.Now.ToString("yyyyMMdd"), "0", "工位2");
             PumpUntil(() => File.Exists(Path.Combine(dir, "inspect1.png")) && File.Exists(Path.Combine(dir, "inspect12.png")));
+
+            // disposed panes leave the broadcasts
+            plc.Dispose();
+            Control.c_CustomImage1.ClearControl();
+            var listeners = new[] { typeof(C_ZaldeRen).GetField("Alineimage", Static), typeof(C_ZaldeRen).GetField("Showxld", Static),
+                typeof(C_ZaldeRen).GetField("Showstr", Static), typeof(C_ZaldeRen).GetField("Showresult", Static), typeof(VisionOperate).GetField("dumpWindow", Static) }
+                .SelectMany(f => ((Delegate)f.GetValue(null))?.GetInvocationList() ?? new Delegate[0]).Select(d => d.Target).ToList();
+            Assert.DoesNotContain(plc, listeners);
+            Assert.DoesNotContain(listeners, t => panes.Contains(t));
+        }
+
+        [Fact]
+        public void PickingAStationInTheToolbarSelectsThatStation()
+        {
+            Stations();
+            var combo = (ToolStripComboBox)typeof(C_ZaldeRen).GetField("Operaterun", Any).GetValue(Control);
+            Func<object> selected = () => typeof(C_ZaldeRen).GetField("Operatetool", Any).GetValue(Control);
+            combo.SelectedIndex = 1;
+            Assert.Same(Control.cloneobject.visionOperates[1], selected());
+            combo.SelectedIndex = 0;
+            Assert.Same(Control.cloneobject.visionOperates[0], selected());
+            // an entry with no station behind it selects none; the buttons then take the first
+            combo.Items.Add("工位9");
+            Assert.Null(Record.Exception(() => combo.SelectedIndex = 2));
+            Assert.Null(selected());
+            typeof(C_ZaldeRen).GetMethod("toolStripButton8_MouseEnter", Any).Invoke(Control, new object[] { null, EventArgs.Empty });
+            Assert.Equal("连续运行", Button("toolStripButton8").Text);
+            combo.SelectedIndex = 2;
+            Button("toolStripButton7").PerformClick();
+            Assert.Same(Control.cloneobject.visionOperates[0], selected());
+            Button("toolStripButton7").PerformClick();
         }
 
         [Fact]

@@ -85,9 +85,13 @@ namespace Garretor.ZalbetoVision.Tests
             Control.UpdataUser(User.Engineer);
             Control.NewViperator("工位1");
             Project.Instance.curEngine.L_jobList.Add(new Cthread(3, "流程3"));
+            // camera slot 0 holds no device
+            CamerProject.Instance.AcqDeviceList.Add(null);
+            Exception scaleError = new Exception();
             InOperateset(f =>
             {
                 ClickNode(f, 0);
+                scaleError = Record.Exception(() => Enter(f, "cNumScale", 2));
                 Enter(f, "cNumericUpDown1", 0.025m);
                 Enter(f, "cNumericUpDown4", 320);
                 Enter(f, "cNumericUpDown3", 240);
@@ -101,6 +105,8 @@ namespace Garretor.ZalbetoVision.Tests
                 Get<Button>(f, "button3").PerformClick();
             });
             Assert.True(File.Exists(OperaFile("产品B")));
+            Assert.Null(scaleError);
+            Assert.Equal(2, Control.cloneobject.visionOperates[0].DownScale);
 
             Restart();
             Assert.Equal("产品B", Project.Instance.configuration.ProgramTitle0);

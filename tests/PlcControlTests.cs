@@ -84,6 +84,11 @@ namespace Garretor.ZalbetoVision.Tests
             PumpUntil(() => verdicts.Count > 0);
             Assert.Equal(VResult.OK, Assert.Single(verdicts));
             Assert.False(File.Exists(Saved));
+
+            // a disposed panel leaves the control's broadcast
+            plc.Dispose();
+            var listeners = (Delegate)typeof(C_ZaldeRen).GetField("Ctheadstate", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.DoesNotContain(listeners?.GetInvocationList() ?? new Delegate[0], d => d.Target == plc);
         }
 
         [Fact]

@@ -109,6 +109,15 @@ namespace Garretor.ZalbetoVision.Tests
             Assert.Equal(1, op.JobID);
             Assert.Equal("OK", op.MoudelResults[0].str);
             PumpUntil(() => File.Exists(Saved("Image", Path.Combine("0", "工位1"), "source.jpg")));
+
+            // a jump to a job that does not exist ends the pass, and the station still runs
+            failing.jobFailGo = "流程9";
+            foreach (string name in new[] { "流程0", "流程1" })
+            {
+                op.VisionWait.Reset();
+                op.RunOnce(name);
+                PumpUntil(() => op.VisionWait.WaitOne(0));
+            }
         }
 
         [Fact]
@@ -132,6 +141,10 @@ namespace Garretor.ZalbetoVision.Tests
             // a recorded verdict keeps its position; only its angle turns
             Assert.Equal(1200, record.Q_COL);
             Assert.Equal(-30, record.Q_Angle);
+            // one row a result, one cell a column: X, angle and verdict
+            ListView list = All(Control).OfType<ListView>().Single();
+            Assert.Equal(new[] { "工位1", "10", "-30", "" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+            Assert.Equal(new[] { "工位1", "1200", "-30", "OK" }, list.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
         }
 
         [Fact]

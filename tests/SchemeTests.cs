@@ -89,6 +89,27 @@ namespace Garretor.ZalbetoVision.Tests
             Assert.Equal("方案1", Control.GetCurrentProduct());
             Assert.Equal(new[] { "流程A" }, JobCombo());
             Assert.Equal(new[] { "操作A" }, Operations());
+            Control.OpenScheme("方案2");
+            Assert.Equal(new[] { "流程B" }, JobCombo());
+            Assert.Equal(new[] { "操作A", "操作B" }, Operations());
+        }
+
+        [Fact]
+        public void OpenSchemeFallsBackToBackupForThatOpeningOnly()
+        {
+            Start();
+            Fill("流程A", "操作A");
+            foreach (string name in new[] { "仅备份", "仅正常" })
+            {
+                var solution = new Solution { schemeName = name };
+                solution.L_jobList.Add(new Cthread(0, "来自" + name));
+                using (var stream = File.Create(VisionFile(name == "仅备份" ? "Backup" : "", name)))
+                    new BinaryFormatter().Serialize(stream, solution);
+            }
+            Assert.True(Control.OpenScheme("仅备份", true));
+            Assert.Equal(new[] { "来自仅备份" }, JobCombo());
+            Assert.True(Control.OpenScheme("仅正常", true));
+            Assert.Equal(new[] { "来自仅正常" }, JobCombo());
         }
 
         [Fact]

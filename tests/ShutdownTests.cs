@@ -52,6 +52,7 @@ namespace Garretor.ZalbetoVision.Tests
             Start();
             Project.Instance.configuration.saveWhenExit = false;
             Control.NewViperator("工位1");
+            File.Delete(OperaFile);
 
             Answer(UI_ConfirmBox.Instance, f => ((UI_ConfirmBox)f).btn_cancel.PerformClick());
             Control.FromClose();

@@ -10,6 +10,7 @@ namespace Garretor.ZalbetoVision.Tests
     public class StartupTests : ControlTest
     {
         private string OperaFile => Path.Combine(Root, "Config", "Project", "MainOpera", "方案1.zalbeto");
+        private string BackupFile => Path.Combine(Root, "Config", "Backup", "Project", "MainOpera", "方案1.zalbeto");
 
         private string[] Items(string combo) =>
             ((ToolStripComboBox)typeof(C_ZaldeRen).GetField(combo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(Control)).Items.Cast<string>().ToArray();
@@ -22,6 +23,18 @@ namespace Garretor.ZalbetoVision.Tests
             Assert.NotNull(Project.Instance.curEngine);
             Assert.Equal("方案1", Control.GetCurrentProduct());
             Assert.True(File.Exists(Path.Combine(Root, "Config", "Project", "Vision", "方案1.zalbeto")));
+            Assert.True(File.Exists(OperaFile));
+        }
+
+        [Fact]
+        public void DamagedSettingsAtStartAreReported()
+        {
+            Start();
+            File.WriteAllBytes(Path.Combine(Root, "Config", "Param.zalbeto"), new byte[] { 1, 2, 3, 4 });
+            string told = null;
+            Answer(UI_MessageBox.Instance, f => { told = UI_MessageBox.Instance.lbl_info.Text; UI_MessageBox.Instance.btn_confirm.PerformClick(); });
+            Restart();
+            Assert.Equal("程序加载失败", told);
         }
 
         [Fact]
@@ -59,6 +72,8 @@ namespace Garretor.ZalbetoVision.Tests
             Restart();
             Assert.Equal("工位1", Control.cloneobject.visionOperates.Single().Operatename);
             Assert.Equal(new[] { "工位1" }, Items("Operaterun"));
+            // the damaged file is not left locked: the start's own save rewrites it
+            Assert.Equal(File.ReadAllBytes(BackupFile), File.ReadAllBytes(OperaFile));
 
             File.Delete(OperaFile);
             Restart();
@@ -66,7 +81,7 @@ namespace Garretor.ZalbetoVision.Tests
 
             // Damaged with no backup: the user is told, and the start goes on with no operations.
             File.WriteAllBytes(OperaFile, new byte[] { 1, 2, 3, 4 });
-            File.Delete(Path.Combine(Root, "Config", "Backup", "Project", "MainOpera", "方案1.zalbeto"));
+            File.Delete(BackupFile);
             string told = null;
             Answer(UI_MessageBox.Instance, f => { told = UI_MessageBox.Instance.lbl_info.Text; UI_MessageBox.Instance.btn_confirm.PerformClick(); });
             Restart();
