@@ -630,10 +630,10 @@ namespace ZenviNo
                                 //循环执行失败跳转
                                 if (!runresult)
                                 {
-                                    // On failure, control moves to the job named in jobFailGo.
-                                    // JobID is switched to that job as well, so result collection,
-                                    // image saving and the next single run all use the fallback
-                                    // job.
+                                    // On failure, control moves to the job named in jobFailGo,
+                                    // when that job exists. JobID is switched to it as well, so
+                                    // result collection, image saving and the next single run all
+                                    // use the fallback job.
                                     if (job.jobFailGo != string.Empty && job.jobFailGo != null && Cthread.FindJobByName(job.jobFailGo) != null)
                                     {
                                         job._logger?.LogInformation("流程[" + job.jobName + "]失败跳转到流程[" + job.jobFailGo + "]");
