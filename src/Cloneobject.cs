@@ -192,9 +192,10 @@ namespace ZenviNo
                     {
                         Directory.CreateDirectory(Configuration.Systempath + @"\Config\Project\MainOpera");
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        UI_Out.M_instance.Output("文件夹创建失败！", System.Drawing.Color.Red);
+                        Log.SaveError(ex);
                     }
                 }
 
@@ -440,8 +441,9 @@ namespace ZenviNo
                 }
                 return _instance;
             }
-            catch
+            catch (Exception exception)
             {
+                Log.SaveError(exception);
                 try
                 {
                     string pathna;

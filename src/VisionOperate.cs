@@ -1402,6 +1402,7 @@ namespace ZenviNo
                         Bitmap image = Resources.注册图像;
                         if (image == null) image = Resources.注册图像;
                         himage = new HImage(Bitmap2HObject(image));
+                        image.Dispose();
                         break;
                     default:
                         if (CamerProject.Instance.AcqDeviceList.Count > CamerID)
@@ -1539,6 +1540,7 @@ namespace ZenviNo
                         Bitmap image = Resources.注册图像;
                         if (image == null) image = Resources.注册图像;
                         himage = new HImage(Bitmap2HObject(image));
+                        image.Dispose();
                         break;
                     default:
                         if (CamerProject.Instance.AcqDeviceList.Count > CamerID)
@@ -1648,6 +1650,7 @@ namespace ZenviNo
                 case ImageSourceMode.resultmodel:
                     Bitmap image = Resources.注册图像;
                     himage = new HImage(Bitmap2HObject(image));
+                    image.Dispose();
 
                     break;
                 default:
@@ -1783,6 +1786,7 @@ namespace ZenviNo
                     Bitmap image = Resources.注册图像;
                     if (image == null) image = Resources.注册图像;
                     himage = new HImage(Bitmap2HObject(image));
+                    image.Dispose();
                     break;
                 default:
 
@@ -2547,7 +2551,13 @@ namespace ZenviNo
             _Camerselect = ImageSourceMode.Cam;
             if (Imgid == null || Imgid == "") Imgid = "0";
             if (row == null) row = new DataGridViewRow();
-            // A DownScale of 0 is replaced with 1.
+        }
+        /// <summary>
+        /// A DownScale of 0 is replaced with 1 once the saved values are restored.
+        /// </summary>
+        [OnDeserialized()]
+        internal void OnDeserializedMethod(StreamingContext context)
+        {
             if (DownScale == 0)
             {
                 DownScale = 1;
