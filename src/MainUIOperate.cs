@@ -32,7 +32,7 @@ namespace ZenviNo
                 // below throws and nothing is drawn.
                 string Operatenamestr = c_ZaldeRen1.cloneobject.visionOperates[operaid].Operatename;
                 //判断数值是多少字
-                var resultstr = Operatenamestr.Length;
+                var nameLength = Operatenamestr.Length;
                 // Only the seven layouts listed below draw anything. There is no default branch,
                 // so any other FromType value leaves the switch without drawing and without a
                 // message.
@@ -58,7 +58,7 @@ namespace ZenviNo
                                 // not to the controlimage just matched. Whichever child matched,
                                 // the same panel is searched. If M_instance is null, reading its
                                 // panel throws and the catch takes over.
-                                foreach (Control hlco_WindowControlTmp in C_OneImage.M_instance.tableLayoutPanel1.Controls)
+                                foreach (Control windowControl in C_OneImage.M_instance.tableLayoutPanel1.Controls)
                                 {
                                     // The type test comes first and && short-circuits, so Tag is
                                     // read only on HWindow_Final controls. An HWindow_Final with a
@@ -66,7 +66,7 @@ namespace ZenviNo
                                     // the type must match exactly, the "as HWindow_Final" casts
                                     // below never give null. Two windows with the same Tag both
                                     // receive the text.
-                                    if (hlco_WindowControlTmp.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && hlco_WindowControlTmp.Tag.ToString() == imageNum)
+                                    if (windowControl.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && windowControl.Tag.ToString() == imageNum)
                                     {
                                         // Each window's own m_operanamecheck selects the mode.
                                         // When it is false, positions, colours and font sizes come
@@ -85,18 +85,18 @@ namespace ZenviNo
                                             // keeps the configured positions and sizes.
                                             if (resulestr == "NG")
                                             {
-                                                (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanamefontsize, "仿宋", resulestr);
-                                                (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanamefontsize, "仿宋", resulestr);
+                                                (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                             }
                                             else if (resulestr == "OK")
                                             {
-                                                (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanamefontsize, "仿宋", resulestr);
-                                                (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanamefontsize, "仿宋", resulestr);
+                                                (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                             }
                                             else
                                             {
-                                                (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanamefontsize, "仿宋", resulestr);
-                                                (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operanamefontsize, "仿宋", resulestr);
+                                                (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["1画布"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                             }
 
                                         }
@@ -113,19 +113,19 @@ namespace ZenviNo
                                             // Width itself.
                                             if (resulestr == "NG")
                                             {
-                                                (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                             }
                                             else if (resulestr == "OK")
                                             {
-                                                (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                             }
                                             else
                                             {
-                                                (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                             }
                                         }
                                     }
@@ -152,17 +152,17 @@ namespace ZenviNo
                             {
                                 // Only tableLayoutPanel1 is searched. A two-canvas window placed
                                 // in another container of C_TwoImage never receives text.
-                                foreach (Control hlco_WindowControlTmp in C_TwoImage.M_instance.tableLayoutPanel1.Controls)
+                                foreach (Control windowControl in C_TwoImage.M_instance.tableLayoutPanel1.Controls)
                                 {
                                     // A window is drawn only when its Tag text equals imageNum.
                                     // The Tag tests nested below therefore only ever see that one
                                     // value.
-                                    if (hlco_WindowControlTmp.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && hlco_WindowControlTmp.Tag.ToString() == imageNum)
+                                    if (windowControl.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && windowControl.Tag.ToString() == imageNum)
                                     {
                                         // Tag "1" selects the first window's entry. Every other
                                         // Tag that matched imageNum, not only "2", falls to the
                                         // "2画布-2窗口" branch.
-                                        if (hlco_WindowControlTmp.Tag.ToString() == "1")
+                                        if (windowControl.Tag.ToString() == "1")
                                         {
                                             // The flag is read from window 1's entry only. Setting
                                             // the flag on "2画布-2窗口" has no effect on this window.
@@ -173,18 +173,18 @@ namespace ZenviNo
                                                 // step name takes the m_operaresule* ones.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["2画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -196,19 +196,19 @@ namespace ZenviNo
                                                 // The second coordinate is then 800 - 330 = 470.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
@@ -225,18 +225,18 @@ namespace ZenviNo
                                                 // positions.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["2画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -248,19 +248,19 @@ namespace ZenviNo
                                                 // name gives 400 - 429 = -29.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
@@ -290,11 +290,11 @@ namespace ZenviNo
                                 {
                                     // The panel is fixed by imageNum, so the Tag test below can
                                     // only match "1" here.
-                                    foreach (Control hlco_WindowControlTmp in C_ThreeImage.M_instance.tableLayoutPanel1.Controls)
+                                    foreach (Control windowControl in C_ThreeImage.M_instance.tableLayoutPanel1.Controls)
                                     {
                                         // The test is type first, then Tag. With the panel fixed
                                         // to window 1, this also fixes the entry to "3画布-1窗口".
-                                        if (hlco_WindowControlTmp.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && hlco_WindowControlTmp.Tag.ToString() == imageNum)
+                                        if (windowControl.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && windowControl.Tag.ToString() == imageNum)
                                         {
                                             // The flag of "3画布-1窗口" alone decides between
                                             // configured and Width-based text for window 1.
@@ -305,18 +305,18 @@ namespace ZenviNo
                                                 // and font sizes do not depend on the verdict.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["3画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -327,19 +327,19 @@ namespace ZenviNo
                                                 // The second coordinate is 1000 - 498 = 502.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
@@ -349,11 +349,11 @@ namespace ZenviNo
                                 {
                                     // Windows 2 and 3 share tableLayoutPanel2. On this call only
                                     // the window tagged "2" can match.
-                                    foreach (Control hlco_WindowControlTmp in C_ThreeImage.M_instance.tableLayoutPanel2.Controls)
+                                    foreach (Control windowControl in C_ThreeImage.M_instance.tableLayoutPanel2.Controls)
                                     {
                                         // Only Tag "2" can match here. A window tagged "3" in the
                                         // same panel is skipped on this call.
-                                        if (hlco_WindowControlTmp.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && hlco_WindowControlTmp.Tag.ToString() == imageNum)
+                                        if (windowControl.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && windowControl.Tag.ToString() == imageNum)
                                         {
                                             // The mode for window 2 comes from the flag of
                                             // "3画布-2窗口", independent of windows 1 and 3.
@@ -364,18 +364,18 @@ namespace ZenviNo
                                                 // configured positions and sizes still apply.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["3画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -386,19 +386,19 @@ namespace ZenviNo
                                                 // The second coordinate is 300 - 200 = 100.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
@@ -409,11 +409,11 @@ namespace ZenviNo
                                     // Window 3 is searched in tableLayoutPanel2, the same panel as
                                     // window 2. A window tagged "3" placed in any other panel of
                                     // C_ThreeImage is never reached.
-                                    foreach (Control hlco_WindowControlTmp in C_ThreeImage.M_instance.tableLayoutPanel2.Controls)
+                                    foreach (Control windowControl in C_ThreeImage.M_instance.tableLayoutPanel2.Controls)
                                     {
                                         // Only Tag "3" matches. Window 2 in the same panel is left
                                         // as it is.
-                                        if (hlco_WindowControlTmp.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && hlco_WindowControlTmp.Tag.ToString() == imageNum)
+                                        if (windowControl.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && windowControl.Tag.ToString() == imageNum)
                                         {
                                             // The mode for window 3 comes from the flag of
                                             // "3画布-3窗口".
@@ -423,18 +423,18 @@ namespace ZenviNo
                                                 // NG and OK, and yellow for anything else.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["3画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -445,19 +445,19 @@ namespace ZenviNo
                                                 // The second coordinate is 320 - 260 = 60.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
@@ -482,14 +482,14 @@ namespace ZenviNo
                             {
                                 // Only tableLayoutPanel1 is searched, so all four windows must be
                                 // direct children of it.
-                                foreach (Control hlco_WindowControlTmp in C_FourImage.M_instance.tableLayoutPanel1.Controls)
+                                foreach (Control windowControl in C_FourImage.M_instance.tableLayoutPanel1.Controls)
                                 {
                                     // The Tag must equal imageNum. With duplicate Tags, every such
                                     // window gets the text.
-                                    if (hlco_WindowControlTmp.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && hlco_WindowControlTmp.Tag.ToString() == imageNum)
+                                    if (windowControl.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && windowControl.Tag.ToString() == imageNum)
                                     {
                                         // Tag "1" selects the "4画布-1窗口" entry.
-                                        if (hlco_WindowControlTmp.Tag.ToString() == "1")
+                                        if (windowControl.Tag.ToString() == "1")
                                         {
                                             // The flag of "4画布-1窗口" picks configured or
                                             // Width-based text for window 1 only.
@@ -500,18 +500,18 @@ namespace ZenviNo
                                                 // by the m_operaresule* fields.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -522,23 +522,23 @@ namespace ZenviNo
                                                 // The second coordinate is 480 - 280 = 200.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "2")
+                                        else if (windowControl.Tag.ToString() == "2")
                                         {
                                             // The mode for window 2 comes from the flag of
                                             // "4画布-2窗口".
@@ -548,18 +548,18 @@ namespace ZenviNo
                                                 // verdict text is yellow.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -570,23 +570,23 @@ namespace ZenviNo
                                                 // The second coordinate is 640 - 318 = 322.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "3")
+                                        else if (windowControl.Tag.ToString() == "3")
                                         {
                                             // The mode for window 3 comes from the flag of
                                             // "4画布-3窗口".
@@ -596,18 +596,18 @@ namespace ZenviNo
                                                 // "4画布-3窗口", and yellow for any other verdict.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -618,19 +618,19 @@ namespace ZenviNo
                                                 // The second coordinate is 720 - 540 = 180.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
@@ -645,18 +645,18 @@ namespace ZenviNo
                                                 // from "4画布-4窗口", otherwise yellow.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["4画布-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -667,19 +667,19 @@ namespace ZenviNo
                                                 // The second coordinate is 900 - 300 = 600.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
@@ -702,14 +702,14 @@ namespace ZenviNo
                             if (controlimage.GetType().ToString() == "ZenviNo.C_SixImageo")
                             {
                                 // Only tableLayoutPanel1 is searched in this variant.
-                                foreach (Control hlco_WindowControlTmp in C_SixImageo.M_instance.tableLayoutPanel1.Controls)
+                                foreach (Control windowControl in C_SixImageo.M_instance.tableLayoutPanel1.Controls)
                                 {
                                     // The Tag must equal imageNum. The nested Tag tests then see
                                     // only that value.
-                                    if (hlco_WindowControlTmp.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && hlco_WindowControlTmp.Tag.ToString() == imageNum)
+                                    if (windowControl.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && windowControl.Tag.ToString() == imageNum)
                                     {
                                         // Tag "1" selects "6画布1-1窗口".
-                                        if (hlco_WindowControlTmp.Tag.ToString() == "1")
+                                        if (windowControl.Tag.ToString() == "1")
                                         {
                                             // The flag of "6画布1-1窗口" picks the mode for window 1.
                                             if (!c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanamecheck)
@@ -718,18 +718,18 @@ namespace ZenviNo
                                                 // yellow for other verdicts.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -740,23 +740,23 @@ namespace ZenviNo
                                                 // The second coordinate is 360 - 330 = 30.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "2")
+                                        else if (windowControl.Tag.ToString() == "2")
                                         {
                                             // The mode for window 2 comes from the flag of
                                             // "6画布1-2窗口".
@@ -766,18 +766,18 @@ namespace ZenviNo
                                                 // and yellow for the rest.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -788,23 +788,23 @@ namespace ZenviNo
                                                 // The second coordinate is 240 - 40 = 200.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "3")
+                                        else if (windowControl.Tag.ToString() == "3")
                                         {
                                             // The mode for window 3 comes from the flag of
                                             // "6画布1-3窗口".
@@ -814,18 +814,18 @@ namespace ZenviNo
                                                 // NG and OK, and yellow otherwise.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -837,23 +837,23 @@ namespace ZenviNo
                                                 // 80 = 120.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "4")
+                                        else if (windowControl.Tag.ToString() == "4")
                                         {
                                             // The mode for window 4 comes from the flag of
                                             // "6画布1-4窗口".
@@ -863,18 +863,18 @@ namespace ZenviNo
                                                 // verdict is yellow.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -885,24 +885,24 @@ namespace ZenviNo
                                                 // The second coordinate is 1200 - 800 = 400.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
 
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "5")
+                                        else if (windowControl.Tag.ToString() == "5")
                                         {
                                             // The mode for window 5 comes from the flag of
                                             // "6画布1-5窗口".
@@ -912,18 +912,18 @@ namespace ZenviNo
                                                 // and yellow for anything else.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                             }
                                             else
@@ -933,19 +933,19 @@ namespace ZenviNo
                                                 // The second coordinate is 150 - 72 = 78.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
@@ -960,18 +960,18 @@ namespace ZenviNo
                                                 // NG and OK, and yellow for other verdicts.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布1-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -984,19 +984,19 @@ namespace ZenviNo
                                                 // whatever the name length.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
@@ -1023,11 +1023,11 @@ namespace ZenviNo
                                 {
                                     // This is the only panel searched for window 1. A window
                                     // tagged "1" elsewhere is never found.
-                                    foreach (Control hlco_WindowControlTmp in C_SixImaget.M_instance.tableLayoutPanel3.Controls)
+                                    foreach (Control windowControl in C_SixImaget.M_instance.tableLayoutPanel3.Controls)
                                     {
                                         // Only Tag "1" can match here, which ties this search to
                                         // the "6画布2-1窗口" entry.
-                                        if (hlco_WindowControlTmp.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && hlco_WindowControlTmp.Tag.ToString() == imageNum)
+                                        if (windowControl.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && windowControl.Tag.ToString() == imageNum)
                                         {
                                             // The mode for window 1 comes from the flag of
                                             // "6画布2-1窗口".
@@ -1037,18 +1037,18 @@ namespace ZenviNo
                                                 // yellow for other verdicts.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -1059,19 +1059,19 @@ namespace ZenviNo
                                                 // The second coordinate is 540 - 540 = 0.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
@@ -1082,16 +1082,16 @@ namespace ZenviNo
                                     // Windows 2 and 3 must both be in tableLayoutPanel4. A window
                                     // tagged "2" or "3" placed in another panel of C_SixImaget is
                                     // never found.
-                                    foreach (Control hlco_WindowControlTmp in C_SixImaget.M_instance.tableLayoutPanel4.Controls)
+                                    foreach (Control windowControl in C_SixImaget.M_instance.tableLayoutPanel4.Controls)
                                     {
                                         // The Tag must equal imageNum, so only one of the two
                                         // branches below can run on a call.
-                                        if (hlco_WindowControlTmp.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && hlco_WindowControlTmp.Tag.ToString() == imageNum)
+                                        if (windowControl.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && windowControl.Tag.ToString() == imageNum)
                                         {
                                             // Tag "2" selects "6画布2-2窗口". No else branch follows
                                             // the "3" test, because imageNum already limits the
                                             // Tag to those two.
-                                            if (hlco_WindowControlTmp.Tag.ToString() == "2")
+                                            if (windowControl.Tag.ToString() == "2")
                                             {
                                                 // The mode for window 2 comes from the flag of
                                                 // "6画布2-2窗口".
@@ -1101,18 +1101,18 @@ namespace ZenviNo
                                                     // NG and OK, and yellow for the rest.
                                                     if (resulestr == "NG")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
                                                     else if (resulestr == "OK")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
                                                     else
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
 
                                                 }
@@ -1123,23 +1123,23 @@ namespace ZenviNo
                                                     // The second coordinate is 660 - 165 = 495.
                                                     if (resulestr == "NG")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                     }
                                                     else if (resulestr == "OK")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                     }
                                                     else
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                     }
                                                 }
                                             }
-                                            else if (hlco_WindowControlTmp.Tag.ToString() == "3")
+                                            else if (windowControl.Tag.ToString() == "3")
                                             {
                                                 // The mode for window 3 comes from the flag of
                                                 // "6画布2-3窗口".
@@ -1149,18 +1149,18 @@ namespace ZenviNo
                                                     // verdicts are yellow.
                                                     if (resulestr == "NG")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
                                                     else if (resulestr == "OK")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
                                                     else
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
 
                                                 }
@@ -1171,19 +1171,19 @@ namespace ZenviNo
                                                     // The second coordinate is 960 - 800 = 160.
                                                     if (resulestr == "NG")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                     }
                                                     else if (resulestr == "OK")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                     }
                                                     else
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                     }
                                                 }
                                             }
@@ -1195,15 +1195,15 @@ namespace ZenviNo
                                     // Windows 4, 5 and 6 must sit in tableLayoutPanel2. The panel
                                     // numbers do not follow the window numbers, so moving a window
                                     // to another panel means changing the routing above as well.
-                                    foreach (Control hlco_WindowControlTmp in C_SixImaget.M_instance.tableLayoutPanel2.Controls)
+                                    foreach (Control windowControl in C_SixImaget.M_instance.tableLayoutPanel2.Controls)
                                     {
                                         // Only a Tag of "4", "5" or "6" can get past this test,
                                         // because imageNum was limited to those values above.
-                                        if (hlco_WindowControlTmp.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && hlco_WindowControlTmp.Tag.ToString() == imageNum)
+                                        if (windowControl.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && windowControl.Tag.ToString() == imageNum)
                                         {
                                             // Tag "4" selects "6画布2-4窗口". The three branches here
                                             // cover every Tag this panel can match.
-                                            if (hlco_WindowControlTmp.Tag.ToString() == "4")
+                                            if (windowControl.Tag.ToString() == "4")
                                             {
                                                 // The mode for window 4 comes from the flag of
                                                 // "6画布2-4窗口".
@@ -1213,18 +1213,18 @@ namespace ZenviNo
                                                     // and yellow otherwise.
                                                     if (resulestr == "NG")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
                                                     else if (resulestr == "OK")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
                                                     else
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
 
                                                 }
@@ -1235,24 +1235,24 @@ namespace ZenviNo
                                                     // The second coordinate is 450 - 148 = 302.
                                                     if (resulestr == "NG")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                     }
                                                     else if (resulestr == "OK")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                     }
                                                     else
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                     }
                                                 }
                                             }
 
-                                            else if (hlco_WindowControlTmp.Tag.ToString() == "5")
+                                            else if (windowControl.Tag.ToString() == "5")
                                             {
                                                 // The mode for window 5 comes from the flag of
                                                 // "6画布2-5窗口".
@@ -1262,18 +1262,18 @@ namespace ZenviNo
                                                     // yellow for anything else.
                                                     if (resulestr == "NG")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
                                                     else if (resulestr == "OK")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
                                                     else
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
                                                 }
                                                 else
@@ -1283,23 +1283,23 @@ namespace ZenviNo
                                                     // The second coordinate is 500 - 246 = 254.
                                                     if (resulestr == "NG")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                     }
                                                     else if (resulestr == "OK")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                     }
                                                     else
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                     }
                                                 }
                                             }
-                                            else if (hlco_WindowControlTmp.Tag.ToString() == "6")
+                                            else if (windowControl.Tag.ToString() == "6")
                                             {
                                                 // The mode for window 6 comes from the flag of
                                                 // "6画布2-6窗口".
@@ -1309,18 +1309,18 @@ namespace ZenviNo
                                                     // NG and OK, and yellow for other verdicts.
                                                     if (resulestr == "NG")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
                                                     else if (resulestr == "OK")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
                                                     else
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["6画布2-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                     }
 
                                                 }
@@ -1331,19 +1331,19 @@ namespace ZenviNo
                                                     // The second coordinate is 700 - 290 = 410.
                                                     if (resulestr == "NG")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                     }
                                                     else if (resulestr == "OK")
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                     }
                                                     else
                                                     {
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                        (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                        (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                     }
                                                 }
                                             }
@@ -1368,14 +1368,14 @@ namespace ZenviNo
                             if (controlimage.GetType().ToString() == "ZenviNo.C_NineImage")
                             {
                                 // All nine windows must be direct children of tableLayoutPanel1.
-                                foreach (Control hlco_WindowControlTmp in C_NineImage.M_instance.tableLayoutPanel1.Controls)
+                                foreach (Control windowControl in C_NineImage.M_instance.tableLayoutPanel1.Controls)
                                 {
                                     // The Tag must equal imageNum. Only the branch for that Tag
                                     // below can run.
-                                    if (hlco_WindowControlTmp.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && hlco_WindowControlTmp.Tag.ToString() == imageNum)
+                                    if (windowControl.GetType().ToString() == "ChoiceTech.Halcon.Control.HWindow_Final" && windowControl.Tag.ToString() == imageNum)
                                     {
                                         // Tag "1" selects "9画布-1窗口".
-                                        if (hlco_WindowControlTmp.Tag.ToString() == "1")
+                                        if (windowControl.Tag.ToString() == "1")
                                         {
                                             // The mode for window 1 comes from the flag of
                                             // "9画布-1窗口".
@@ -1385,18 +1385,18 @@ namespace ZenviNo
                                                 // for other verdicts.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-1窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -1407,23 +1407,23 @@ namespace ZenviNo
                                                 // The second coordinate is 350 - 203 = 147.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "2")
+                                        else if (windowControl.Tag.ToString() == "2")
                                         {
                                             // The mode for window 2 comes from the flag of
                                             // "9画布-2窗口".
@@ -1433,18 +1433,18 @@ namespace ZenviNo
                                                 // NG and OK, and yellow otherwise.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-2窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -1455,23 +1455,23 @@ namespace ZenviNo
                                                 // The second coordinate is 280 - 92 = 188.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "3")
+                                        else if (windowControl.Tag.ToString() == "3")
                                         {
                                             // The mode for window 3 comes from the flag of
                                             // "9画布-3窗口".
@@ -1481,18 +1481,18 @@ namespace ZenviNo
                                                 // verdicts are yellow.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-3窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -1504,23 +1504,23 @@ namespace ZenviNo
                                                 // width.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "4")
+                                        else if (windowControl.Tag.ToString() == "4")
                                         {
                                             // The mode for window 4 comes from the flag of
                                             // "9画布-4窗口".
@@ -1530,18 +1530,18 @@ namespace ZenviNo
                                                 // and yellow for the rest.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-4窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -1553,23 +1553,23 @@ namespace ZenviNo
                                                 // name gives 610 - 250 = 360 with size 40.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "5")
+                                        else if (windowControl.Tag.ToString() == "5")
                                         {
                                             // The mode for window 5 comes from the flag of
                                             // "9画布-5窗口".
@@ -1579,18 +1579,18 @@ namespace ZenviNo
                                                 // for any other verdict.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-5窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -1601,23 +1601,23 @@ namespace ZenviNo
                                                 // The second coordinate is 405 - 99 = 306.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "6")
+                                        else if (windowControl.Tag.ToString() == "6")
                                         {
                                             // The mode for window 6 comes from the flag of
                                             // "9画布-6窗口".
@@ -1627,18 +1627,18 @@ namespace ZenviNo
                                                 // NG and OK, and yellow otherwise.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-6窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -1649,23 +1649,23 @@ namespace ZenviNo
                                                 // The second coordinate is 840 - 490 = 350.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "7")
+                                        else if (windowControl.Tag.ToString() == "7")
                                         {
                                             // The mode for window 7 comes from the flag of
                                             // "9画布-7窗口".
@@ -1675,18 +1675,18 @@ namespace ZenviNo
                                                 // verdicts are yellow.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-7窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -1697,24 +1697,24 @@ namespace ZenviNo
                                                 // The second coordinate is 390 - 288 = 102.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
 
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "8")
+                                        else if (windowControl.Tag.ToString() == "8")
                                         {
                                             // The mode for window 8 comes from the flag of
                                             // "9画布-8窗口".
@@ -1724,18 +1724,18 @@ namespace ZenviNo
                                                 // and yellow for anything else.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-8窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -1746,24 +1746,24 @@ namespace ZenviNo
                                                 // The second coordinate is 260 - 252 = 8.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
 
-                                        else if (hlco_WindowControlTmp.Tag.ToString() == "9")
+                                        else if (windowControl.Tag.ToString() == "9")
                                         {
                                             // The mode for window 9 comes from the flag of
                                             // "9画布-9窗口". This is the last Tag with an entry in
@@ -1774,18 +1774,18 @@ namespace ZenviNo
                                                 // for other verdicts.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanamengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresulengcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleorigney, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleokcolor, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanamefontsize, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanameorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operanamefontsize, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleorignex, c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresuleorigney, "yellow", c_ZaldeRen1.cloneobject.operasetstr["9画布-9窗口"].m_operaresulefontsize, "仿宋", Operatenamestr);
                                                 }
 
                                             }
@@ -1796,19 +1796,19 @@ namespace ZenviNo
                                                 // The second coordinate is 1080 - 990 = 90.
                                                 if (resulestr == "NG")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "red", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "red", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "red", windowControl.Width / 15, "仿宋", Operatenamestr);
 
                                                 }
                                                 else if (resulestr == "OK")
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "green", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "green", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "green", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                                 else
                                                 {
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", resulestr);
-                                                    (hlco_WindowControlTmp as HWindow_Final).Dispstr(2, hlco_WindowControlTmp.Width - (hlco_WindowControlTmp.Width / 12) * resultstr, "yellow", hlco_WindowControlTmp.Width / 15, "仿宋", Operatenamestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, 2, "yellow", windowControl.Width / 15, "仿宋", resulestr);
+                                                    (windowControl as HWindow_Final).Dispstr(2, windowControl.Width - (windowControl.Width / 12) * nameLength, "yellow", windowControl.Width / 15, "仿宋", Operatenamestr);
                                                 }
                                             }
                                         }
