@@ -32,7 +32,7 @@ namespace ZenviNo
             // The Visual Studio designer skips runtime subscriptions.
             if (!IsDesignMode())
             {
-                this.Disposed += new System.EventHandler(TcpRecorderControl_Disposed);
+                this.Disposed += new System.EventHandler(C_NdividualImage_Disposed);
                 if (lockobj == null) lockobj = new object();
                 // Serializes subscriptions from panes built at the same time.
                 lock (lockobj)
@@ -103,7 +103,7 @@ namespace ZenviNo
             
             }
         }
-        private void TcpRecorderControl_Disposed(object sender, System.EventArgs e)
+        private void C_NdividualImage_Disposed(object sender, System.EventArgs e)
         {
             // A disposed pane leaves the static broadcasts it joined in the constructor.
             C_ZaldeRen.Alineimage -= new showImage(Tiedimage);
@@ -239,25 +239,24 @@ namespace ZenviNo
                     // (2,2), and the operation name is placed from the right edge. With Width 360
                     // and a 5-character name the font is 24 and the column is 360 - 30*5 = 210.
                     // Names longer than 12 characters start at a negative column.
-                    string strarray = operaname;
-                    int maxstr = strarray.Length;
+                    int nameLength = operaname.Length;
                     if (str == "NG")
                     {
                        
-                        hWindow_Final1.Dispstr((int)Convert.ToDouble(2), (int)Convert.ToDouble(2), "red", hWindow_Final1.Width / 15, "仿宋", str);
-                        if(strarray!=string.Empty)hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 12 * maxstr,"red", hWindow_Final1.Width / 15, "仿宋", strarray);
+                        hWindow_Final1.Dispstr(2, 2, "red", hWindow_Final1.Width / 15, "仿宋", str);
+                        if(operaname!=string.Empty)hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 12 * nameLength,"red", hWindow_Final1.Width / 15, "仿宋", operaname);
                     }
                     else if (str == "OK")
                     {
                         
-                        hWindow_Final1.Dispstr((int)Convert.ToDouble(2), (int)Convert.ToDouble(2), "green", hWindow_Final1.Width / 15, "仿宋", str);
-                        if (strarray != string.Empty)hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 12 * maxstr, "green", hWindow_Final1.Width / 15, "仿宋", strarray);
+                        hWindow_Final1.Dispstr(2, 2, "green", hWindow_Final1.Width / 15, "仿宋", str);
+                        if (operaname != string.Empty)hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 12 * nameLength, "green", hWindow_Final1.Width / 15, "仿宋", operaname);
                     }
                     else
                     {
                    
-                        hWindow_Final1.Dispstr((int)Convert.ToDouble(2), (int)Convert.ToDouble(2), "yellow", hWindow_Final1.Width / 15, "仿宋", str);
-                        if (strarray != string.Empty)hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 12 * maxstr, "yellow", hWindow_Final1.Width / 15, "仿宋", strarray);
+                        hWindow_Final1.Dispstr(2, 2, "yellow", hWindow_Final1.Width / 15, "仿宋", str);
+                        if (operaname != string.Empty)hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 12 * nameLength, "yellow", hWindow_Final1.Width / 15, "仿宋", operaname);
                     }
                 }
             }
@@ -277,16 +276,16 @@ namespace ZenviNo
                     // throws here, and it is not caught.
                     if (s != string.Empty && s != "")
                     {
-                        int coordinateX = s.IndexOf(";");
-                        int coordinateY = s.IndexOf(";", coordinateX + 1);
-                        int color = s.IndexOf(";", coordinateY + 1);
-                        int Fontsize = s.IndexOf(";", color + 1);
+                        int xEnd = s.IndexOf(";");
+                        int yEnd = s.IndexOf(";", xEnd + 1);
+                        int colorEnd = s.IndexOf(";", yEnd + 1);
+                        int sizeEnd = s.IndexOf(";", colorEnd + 1);
 
-                        int x = Convert.ToInt32(s.Substring(0, coordinateX));
-                        int y = Convert.ToInt32(s.Substring(coordinateX + 1, coordinateY - coordinateX - 1));
-                        string Color = s.Substring(coordinateY + 1, color - coordinateY - 1);
-                        int TexFontsize = Convert.ToInt32(s.Substring(color + 1, Fontsize - color - 1));
-                        string result = s.Substring(Fontsize + 1);
+                        int x = Convert.ToInt32(s.Substring(0, xEnd));
+                        int y = Convert.ToInt32(s.Substring(xEnd + 1, yEnd - xEnd - 1));
+                        string Color = s.Substring(yEnd + 1, colorEnd - yEnd - 1);
+                        int TexFontsize = Convert.ToInt32(s.Substring(colorEnd + 1, sizeEnd - colorEnd - 1));
+                        string result = s.Substring(sizeEnd + 1);
                         hWindow_Final1.Dispstr(x, y, Color, TexFontsize, "仿宋", result);
                     }
                 }

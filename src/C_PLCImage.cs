@@ -47,13 +47,13 @@ namespace ZenviNo
             {
                 // Controlopen stays false until Load, so events arriving before the control is
                 // shown are ignored.
-                Disposed += TcpRecorderControl_Disposed;
+                Disposed += C_PLCImage_Disposed;
 
                 if (lockobj == null) lockobj = new object();
 
                 lock (lockobj)
                 {
-                    // These are static events; TcpRecorderControl_Disposed removes them again.
+                    // These are static events; C_PLCImage_Disposed removes them again.
                     C_ZaldeRen.Alineimage += Tiedimage;
 
                     C_ZaldeRen.Showxld += TiedXld;
@@ -119,7 +119,7 @@ namespace ZenviNo
 
         }
 
-        private void TcpRecorderControl_Disposed(object sender, EventArgs e)
+        private void C_PLCImage_Disposed(object sender, EventArgs e)
         {
             C_ZaldeRen.Alineimage -= Tiedimage;
 
@@ -319,37 +319,35 @@ namespace ZenviNo
             if (Controlopen)
             {
 
-                string s = operaid.ToString();
+                string id = operaid.ToString();
 
-                if (Imageselectid.Text == s)
+                if (Imageselectid.Text == id)
                 {
 
-                    string n = operaname;
-
                     // The name length sets how far from the right edge the name is drawn.
-                    int i = n.Length;
+                    int nameLength = operaname.Length;
 
                     if (str == "NG")
                     {
-                        hWindow_Final1.Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "red", hWindow_Final1.Height / 10, "仿宋", str);
+                        hWindow_Final1.Dispstr(2, 2, "red", hWindow_Final1.Height / 10, "仿宋", str);
                         // The name is drawn at Width - Width/20 * length; with Width 482 and a
                         // 3-character name that is 482 - 24*3 = 410.
-                        if (n != string.Empty) hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 20 * i, "red", hWindow_Final1.Height / 10, "仿宋", n);
+                        if (operaname != string.Empty) hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 20 * nameLength, "red", hWindow_Final1.Height / 10, "仿宋", operaname);
 
                     }
 
                     else if (str == "OK")
                     {
 
-                        hWindow_Final1.Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "green", hWindow_Final1.Height / 10, "仿宋", str);
-                        if (n != string.Empty) hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 20 * i, "green", hWindow_Final1.Height / 10, "仿宋", n);
+                        hWindow_Final1.Dispstr(2, 2, "green", hWindow_Final1.Height / 10, "仿宋", str);
+                        if (operaname != string.Empty) hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 20 * nameLength, "green", hWindow_Final1.Height / 10, "仿宋", operaname);
                     }
 
                     else
                     {
 
-                        hWindow_Final1.Dispstr(Convert.ToInt32(2), Convert.ToInt32(2), "yellow", hWindow_Final1.Height / 10, "仿宋", str);
-                        if (n != string.Empty) hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 20 * i, "yellow", hWindow_Final1.Height / 10, "仿宋", n);
+                        hWindow_Final1.Dispstr(2, 2, "yellow", hWindow_Final1.Height / 10, "仿宋", str);
+                        if (operaname != string.Empty) hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 20 * nameLength, "yellow", hWindow_Final1.Height / 10, "仿宋", operaname);
                     }
 
                 }
