@@ -93,7 +93,7 @@ namespace ZenviNo
         internal bool UNbinding = true;
         #endregion
         #region Private Fields
-        private object obj = new object();
+        private object dataViewLock = new object();
         #endregion
 
         #region Public Fields
@@ -185,13 +185,13 @@ namespace ZenviNo
             }
            
         }
-        private void visionstate(bool b)
+        private void visionstate(bool state)
         {
-            Visionstate?.Invoke(b);
+            Visionstate?.Invoke(state);
         }
-        private void Cthstate(int a, RunState b)
+        private void Cthstate(int index, RunState state)
         {
-            Ctheadstate?.Invoke(a, b);
+            Ctheadstate?.Invoke(index, state);
         }
         private void Inicontrolo(programnum programnum)
         {
@@ -305,9 +305,9 @@ namespace ZenviNo
         {
             Openfrm?.Invoke(frm);
         }
-        private void prongshow(int a, bool b)
+        private void prongshow(int operaid, bool check)
         {
-            CamerNg?.Invoke(a, b);
+            CamerNg?.Invoke(operaid, check);
         }
         #region 操作类管理函数
         /// <summary>
@@ -452,14 +452,14 @@ namespace ZenviNo
                                 // In the fixed layout the status goes to the top-left corner, with
                                 // a font size equal to the window width divided by 12 (or 15 in
                                 // other branches).
-                                hWindow_Final1.Dispstr((int)Convert.ToDouble(2), (int)Convert.ToDouble(2), "red", (hWindow_Final1.Width / 12), "仿宋", str);
+                                hWindow_Final1.Dispstr(2, 2, "red", (hWindow_Final1.Width / 12), "仿宋", str);
                                 if (cloneobject.visionOperates[index].s_peraname)
                                     hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 12 * namelength, "red", hWindow_Final1.Width / 15, "仿宋", namestr);
                                 
                             }
                             else if (str == "OK")
                             {
-                                hWindow_Final1.Dispstr((int)Convert.ToDouble(2), (int)Convert.ToDouble(2), "green", (hWindow_Final1.Width / 12), "仿宋", str);
+                                hWindow_Final1.Dispstr(2, 2, "green", (hWindow_Final1.Width / 12), "仿宋", str);
                                 if (cloneobject.visionOperates[index].s_peraname)
                                     hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 12 * namelength, "green", hWindow_Final1.Width / 15, "仿宋", namestr);
 
@@ -468,7 +468,7 @@ namespace ZenviNo
                             {
                                 if (!cloneobject.visionOperates[index].MultipleframeModel)
                                 {
-                                    hWindow_Final1.Dispstr((int)Convert.ToDouble(2), (int)Convert.ToDouble(2), "yellow", (hWindow_Final1.Width / 15), "仿宋", str);
+                                    hWindow_Final1.Dispstr(2, 2, "yellow", (hWindow_Final1.Width / 15), "仿宋", str);
                                     if (cloneobject.visionOperates[index].s_peraname)
                                         hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 12 * namelength, "yellow", hWindow_Final1.Width / 15, "仿宋", namestr);
 
@@ -520,7 +520,7 @@ namespace ZenviNo
                             {
                                 if (str == "NG")
                                 {
-                                    hWindow_Final1.Dispstr((int)Convert.ToDouble(2), (int)Convert.ToDouble(2), "red", (hWindow_Final1.Width / 15), "仿宋", str);
+                                    hWindow_Final1.Dispstr(2, 2, "red", (hWindow_Final1.Width / 15), "仿宋", str);
                                     if (cloneobject.visionOperates[index].s_peraname)
                                     {
                                         hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 12 * namelength, "red", hWindow_Final1.Width / 15, "仿宋", namestr);
@@ -528,7 +528,7 @@ namespace ZenviNo
                                 }
                                 else if (str == "OK")
                                 {
-                                    hWindow_Final1.Dispstr((int)Convert.ToDouble(2), (int)Convert.ToDouble(2), "green", (hWindow_Final1.Width / 15), "仿宋", str);
+                                    hWindow_Final1.Dispstr(2, 2, "green", (hWindow_Final1.Width / 15), "仿宋", str);
                                     if (cloneobject.visionOperates[index].s_peraname)
                                     {
                                         hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 12 * namelength, "green", hWindow_Final1.Width / 15, "仿宋", namestr);
@@ -536,7 +536,7 @@ namespace ZenviNo
                                 }
                                 else
                                 {
-                                    hWindow_Final1.Dispstr((int)Convert.ToDouble(2), (int)Convert.ToDouble(2), "yellow", (hWindow_Final1.Width / 15), "仿宋", str);
+                                    hWindow_Final1.Dispstr(2, 2, "yellow", (hWindow_Final1.Width / 15), "仿宋", str);
                                     if (cloneobject.visionOperates[index].s_peraname)
                                     {
                                         hWindow_Final1.Dispstr(2, hWindow_Final1.Width - hWindow_Final1.Width / 12 * namelength, "yellow", hWindow_Final1.Width / 15, "仿宋", namestr);
@@ -909,7 +909,7 @@ namespace ZenviNo
             foreach (CamerBase camera in CamerProject.Instance.AcqDeviceList)
             {
                 camera.SetTriggerMode(TRIGGER_MODE.LINE);
-                camera._TrigerMode = 1;
+                camera._TrigerMode = (int)TRIGGER_MODE.LINE;
             }
         }
 
@@ -1418,132 +1418,72 @@ namespace ZenviNo
                 if (cloneobject.operasetstr == null)
                 {
                     cloneobject.operasetstr = new Dictionary<string, Operastrset>();
-                    var s = new Operastrset();
-                    var b = new Operastrset();
-                    var c = new Operastrset();
-                    var d = new Operastrset();
-                    var e1 = new Operastrset();
-                    var f = new Operastrset();
-                    var g = new Operastrset();
-                    var h = new Operastrset();
-                    var i = new Operastrset();
-                    var j = new Operastrset();
-                    var k = new Operastrset();
-                    var l = new Operastrset();
-                    var m = new Operastrset();
-                    var n = new Operastrset();
-                    var o = new Operastrset();
-                    var p = new Operastrset();
-                    var q = new Operastrset();
-                    var r = new Operastrset();
-                    var t = new Operastrset();
-                    var u = new Operastrset();
-                    var v = new Operastrset();
-                    var w = new Operastrset();
-                    var x = new Operastrset();
-                    var y = new Operastrset();
-                    var z = new Operastrset();
-                    var a1 = new Operastrset();
-                    var a2 = new Operastrset();
-                    var a3 = new Operastrset();
-                    var a4 = new Operastrset();
-                    var a5 = new Operastrset();
-                    cloneobject.operasetstr.Add("1画布", s);
-                    cloneobject.operasetstr.Add("2画布-1窗口", b);
-                    cloneobject.operasetstr.Add("2画布-2窗口", c);
-                    cloneobject.operasetstr.Add("3画布-1窗口", d);
-                    cloneobject.operasetstr.Add("3画布-2窗口", e1);
-                    cloneobject.operasetstr.Add("3画布-3窗口", f);
-                    cloneobject.operasetstr.Add("4画布-1窗口", g);
-                    cloneobject.operasetstr.Add("4画布-2窗口", h);
-                    cloneobject.operasetstr.Add("4画布-3窗口", i);
-                    cloneobject.operasetstr.Add("4画布-4窗口", j);
-                    cloneobject.operasetstr.Add("6画布1-1窗口", k);
-                    cloneobject.operasetstr.Add("6画布1-2窗口", l);
-                    cloneobject.operasetstr.Add("6画布1-3窗口", m);
-                    cloneobject.operasetstr.Add("6画布1-4窗口", n);
-                    cloneobject.operasetstr.Add("6画布1-5窗口", o);
-                    cloneobject.operasetstr.Add("6画布1-6窗口", p);
-                    cloneobject.operasetstr.Add("6画布2-1窗口", q);
-                    cloneobject.operasetstr.Add("6画布2-2窗口", r);
-                    cloneobject.operasetstr.Add("6画布2-3窗口", t);
-                    cloneobject.operasetstr.Add("6画布2-4窗口", u);
-                    cloneobject.operasetstr.Add("6画布2-5窗口", v);
-                    cloneobject.operasetstr.Add("6画布2-6窗口", w);
-                    cloneobject.operasetstr.Add("9画布-1窗口", x);
-                    cloneobject.operasetstr.Add("9画布-2窗口", y);
-                    cloneobject.operasetstr.Add("9画布-3窗口", z);
-                    cloneobject.operasetstr.Add("9画布-4窗口", a1);
-                    cloneobject.operasetstr.Add("9画布-5窗口", a2);
-                    cloneobject.operasetstr.Add("9画布-6窗口", a3);
-                    cloneobject.operasetstr.Add("9画布-7窗口", a4);
-                    cloneobject.operasetstr.Add("9画布-8窗口", a5);
+                    cloneobject.operasetstr.Add("1画布", new Operastrset());
+                    cloneobject.operasetstr.Add("2画布-1窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("2画布-2窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("3画布-1窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("3画布-2窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("3画布-3窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("4画布-1窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("4画布-2窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("4画布-3窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("4画布-4窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布1-1窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布1-2窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布1-3窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布1-4窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布1-5窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布1-6窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布2-1窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布2-2窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布2-3窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布2-4窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布2-5窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布2-6窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-1窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-2窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-3窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-4窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-5窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-6窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-7窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-8窗口", new Operastrset());
                     cloneobject.operasetstr.Add("9画布-9窗口", new Operastrset());
                     cloneobject.operasetstr.Add("不绑定", new Operastrset());
                 }
                 else if (cloneobject.operasetstr.Count != 32)
                 {
                     cloneobject.operasetstr.Clear();
-                    var s = new Operastrset();
-                    var b = new Operastrset();
-                    var c = new Operastrset();
-                    var d = new Operastrset();
-                    var e1 = new Operastrset();
-                    var f = new Operastrset();
-                    var g = new Operastrset();
-                    var h = new Operastrset();
-                    var i = new Operastrset();
-                    var j = new Operastrset();
-                    var k = new Operastrset();
-                    var l = new Operastrset();
-                    var m = new Operastrset();
-                    var n = new Operastrset();
-                    var o = new Operastrset();
-                    var p = new Operastrset();
-                    var q = new Operastrset();
-                    var r = new Operastrset();
-                    var t = new Operastrset();
-                    var u = new Operastrset();
-                    var v = new Operastrset();
-                    var w = new Operastrset();
-                    var x = new Operastrset();
-                    var y = new Operastrset();
-                    var z = new Operastrset();
-                    var a1 = new Operastrset();
-                    var a2 = new Operastrset();
-                    var a3 = new Operastrset();
-                    var a4 = new Operastrset();
-                    var a5 = new Operastrset();
-                    cloneobject.operasetstr.Add("1画布", s);
-                    cloneobject.operasetstr.Add("2画布-1窗口", b);
-                    cloneobject.operasetstr.Add("2画布-2窗口", c);
-                    cloneobject.operasetstr.Add("3画布-1窗口", d);
-                    cloneobject.operasetstr.Add("3画布-2窗口", e1);
-                    cloneobject.operasetstr.Add("3画布-3窗口", f);
-                    cloneobject.operasetstr.Add("4画布-1窗口", g);
-                    cloneobject.operasetstr.Add("4画布-2窗口", h);
-                    cloneobject.operasetstr.Add("4画布-3窗口", i);
-                    cloneobject.operasetstr.Add("4画布-4窗口", j);
-                    cloneobject.operasetstr.Add("6画布1-1窗口", k);
-                    cloneobject.operasetstr.Add("6画布1-2窗口", l);
-                    cloneobject.operasetstr.Add("6画布1-3窗口", m);
-                    cloneobject.operasetstr.Add("6画布1-4窗口", n);
-                    cloneobject.operasetstr.Add("6画布1-5窗口", o);
-                    cloneobject.operasetstr.Add("6画布1-6窗口", p);
-                    cloneobject.operasetstr.Add("6画布2-1窗口", q);
-                    cloneobject.operasetstr.Add("6画布2-2窗口", r);
-                    cloneobject.operasetstr.Add("6画布2-3窗口", t);
-                    cloneobject.operasetstr.Add("6画布2-4窗口", u);
-                    cloneobject.operasetstr.Add("6画布2-5窗口", v);
-                    cloneobject.operasetstr.Add("6画布2-6窗口", w);
-                    cloneobject.operasetstr.Add("9画布-1窗口", x);
-                    cloneobject.operasetstr.Add("9画布-2窗口", y);
-                    cloneobject.operasetstr.Add("9画布-3窗口", z);
-                    cloneobject.operasetstr.Add("9画布-4窗口", a1);
-                    cloneobject.operasetstr.Add("9画布-5窗口", a2);
-                    cloneobject.operasetstr.Add("9画布-6窗口", a3);
-                    cloneobject.operasetstr.Add("9画布-7窗口", a4);
-                    cloneobject.operasetstr.Add("9画布-8窗口", a5);
+                    cloneobject.operasetstr.Add("1画布", new Operastrset());
+                    cloneobject.operasetstr.Add("2画布-1窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("2画布-2窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("3画布-1窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("3画布-2窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("3画布-3窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("4画布-1窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("4画布-2窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("4画布-3窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("4画布-4窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布1-1窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布1-2窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布1-3窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布1-4窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布1-5窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布1-6窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布2-1窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布2-2窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布2-3窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布2-4窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布2-5窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("6画布2-6窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-1窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-2窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-3窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-4窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-5窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-6窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-7窗口", new Operastrset());
+                    cloneobject.operasetstr.Add("9画布-8窗口", new Operastrset());
                     cloneobject.operasetstr.Add("9画布-9窗口", new Operastrset());
                     cloneobject.operasetstr.Add("不绑定", new Operastrset());
                 }
@@ -1679,8 +1619,8 @@ namespace ZenviNo
                     {
                         // The job list is copied first, so jobs added or removed elsewhere during
                         // the loop do not break the enumeration.
-                        System.Collections.Generic.List<Cthread> wor = Project.Instance.curEngine.L_jobList.ToList();
-                        foreach (var item in wor)
+                        List<Cthread> jobs = Project.Instance.curEngine.L_jobList.ToList();
+                        foreach (var item in jobs)
                         {
                             //首先找到运行了哪个流程
                             if (item.ProjectInfo.ProjectID == jobnum)
@@ -1711,8 +1651,8 @@ namespace ZenviNo
                                             }
                                             else
                                             {
-                                                int num = outputdatatype[i].IndexOf("0");
-                                                colstr = outputdatatype[i].Substring(num + 1, outputdatatype[i].Length - num - 1);
+                                                int separatorIndex = outputdatatype[i].IndexOf("0");
+                                                colstr = outputdatatype[i].Substring(separatorIndex + 1, outputdatatype[i].Length - separatorIndex - 1);
                                                 // A suffix that is not one of the six listed colours
                                                 // is passed on unchanged as the HALCON colour
                                                 // string, so a literal name such as "cyan" also
@@ -1785,8 +1725,8 @@ namespace ZenviNo
                                                     }
                                                     else
                                                     {
-                                                        int num = (cloneobject.visionOperates[Convert.ToInt32(operatename) - 1].OperateImnum);
-                                                        mainUIOperate.SelectDispobj(panel1, xlddata[j], num.ToString(), colstr);
+                                                        int imnum = cloneobject.visionOperates[Convert.ToInt32(operatename) - 1].OperateImnum;
+                                                        mainUIOperate.SelectDispobj(panel1, xlddata[j], imnum.ToString(), colstr);
                                                     }
                                                 }
                                             }
@@ -1801,8 +1741,8 @@ namespace ZenviNo
                                             }
                                             else
                                             {
-                                                int num = outputdatatype[i].IndexOf("0");
-                                                colstr = outputdatatype[i].Substring(num + 1, outputdatatype[i].Length - num - 1);
+                                                int separatorIndex = outputdatatype[i].IndexOf("0");
+                                                colstr = outputdatatype[i].Substring(separatorIndex + 1, outputdatatype[i].Length - separatorIndex - 1);
                                                 switch (colstr)
                                                 {
                                                     case "蓝":
@@ -1860,8 +1800,8 @@ namespace ZenviNo
                                                 }
                                                 else
                                                 {
-                                                    int num = (cloneobject.visionOperates[Convert.ToInt32(operatename) - 1].OperateImnum);
-                                                    mainUIOperate.SelectDispobj(panel1, xlddata, num.ToString(), colstr);
+                                                    int imnum = cloneobject.visionOperates[Convert.ToInt32(operatename) - 1].OperateImnum;
+                                                    mainUIOperate.SelectDispobj(panel1, xlddata, imnum.ToString(), colstr);
                                                 }
                                             }
                                         }
@@ -1875,8 +1815,8 @@ namespace ZenviNo
                                             }
                                             else
                                             {
-                                                int num = outputdatatype[i].IndexOf("0");
-                                                colstr = outputdatatype[i].Substring(num + 1, outputdatatype[i].Length - num - 1);
+                                                int separatorIndex = outputdatatype[i].IndexOf("0");
+                                                colstr = outputdatatype[i].Substring(separatorIndex + 1, outputdatatype[i].Length - separatorIndex - 1);
                                                 switch (colstr)
                                                 {
                                                     case "蓝":
@@ -1946,8 +1886,8 @@ namespace ZenviNo
                                                     }
                                                     else
                                                     {
-                                                        int num = (cloneobject.visionOperates[Convert.ToInt32(operatename) - 1].OperateImnum);
-                                                        mainUIOperate.SelectDispobj(panel1, xlddata[j], num.ToString(), colstr);
+                                                        int imnum = cloneobject.visionOperates[Convert.ToInt32(operatename) - 1].OperateImnum;
+                                                        mainUIOperate.SelectDispobj(panel1, xlddata[j], imnum.ToString(), colstr);
                                                     }
                                                 }
                                             }
@@ -1962,8 +1902,8 @@ namespace ZenviNo
                                             }
                                             else
                                             {
-                                                int num = outputdatatype[i].IndexOf("0");
-                                                colstr = outputdatatype[i].Substring(num + 1, outputdatatype[i].Length - num - 1);
+                                                int separatorIndex = outputdatatype[i].IndexOf("0");
+                                                colstr = outputdatatype[i].Substring(separatorIndex + 1, outputdatatype[i].Length - separatorIndex - 1);
                                                 switch (colstr)
                                                 {
                                                     case "蓝":
@@ -2031,8 +1971,8 @@ namespace ZenviNo
                                                 }
                                                 else
                                                 {
-                                                    int num = (cloneobject.visionOperates[Convert.ToInt32(operatename) - 1].OperateImnum);
-                                                    mainUIOperate.SelectDispobj(panel1, xlddata, num.ToString(), colstr);
+                                                    int imnum = cloneobject.visionOperates[Convert.ToInt32(operatename) - 1].OperateImnum;
+                                                    mainUIOperate.SelectDispobj(panel1, xlddata, imnum.ToString(), colstr);
                                                 }
                                             }
                                         }
@@ -2077,8 +2017,8 @@ namespace ZenviNo
                                             }
                                             else
                                             {
-                                                int num = (cloneobject.visionOperates[Convert.ToInt32(operatename) - 1].OperateImnum);
-                                                mainUIOperate.SelectString(panel1, num, x, y, cols, fontsize, str);
+                                                int imnum = cloneobject.visionOperates[Convert.ToInt32(operatename) - 1].OperateImnum;
+                                                mainUIOperate.SelectString(panel1, imnum, x, y, cols, fontsize, str);
                                             }
                                         }
                                         else if (outputdatatype[i] == "结果文字")
@@ -2114,8 +2054,8 @@ namespace ZenviNo
                                             }
                                             else
                                             {
-                                                int num = (cloneobject.visionOperates[Convert.ToInt32(operatename) - 1].OperateImnum);
-                                                mainUIOperate.SelectString(panel1, num, x, y, cols, fontsize, str, "image");
+                                                int imnum = cloneobject.visionOperates[Convert.ToInt32(operatename) - 1].OperateImnum;
+                                                mainUIOperate.SelectString(panel1, imnum, x, y, cols, fontsize, str, "image");
                                             }
                                         }
                                     }
@@ -2285,8 +2225,8 @@ namespace ZenviNo
         {
             if (!Project.CheckLimit())
                 return;
-            UI_Operateset aera = new UI_Operateset(this);
-            aera.ShowDialog();
+            UI_Operateset operateset = new UI_Operateset(this);
+            operateset.ShowDialog();
         }
         /// <summary>
         /// 数据DATAGRIDVIEW、表格显示
@@ -2299,7 +2239,7 @@ namespace ZenviNo
             {
                 FindForm()?.Invoke(new EventHandler(delegate
                 {
-                    lock (obj)
+                    lock (dataViewLock)
                     {
                         if (listView1 != null)
                             listView1.Clear();
@@ -2308,13 +2248,12 @@ namespace ZenviNo
                         // column is added and the view is only cleared.
                         int data_n = commonResults.Count - 1;//数据数
                         int count = 0;//输出项相加起来的数量
-                        // a[i] marks which of the 15 columns in b are shown. Column 0 (the
-                        // operation name) is always on, and the index of a matches the index of b.
-                        bool[] a = new bool[] {true, false, false, false, false, false, false, false, false, false, false, false, false,false,false};//项是否存储，索引从1开始
-                        string[] b = new string[] { "操作类名称", "X坐标", "Y坐标", "角度","最小分数", "缩放比例", "像素比例", "原点X坐标", "原点Y坐标", "半径", "圆度", "直径", "距离" ,"模板序号", "检测结果" };//表格列标题
+                        // columnShown[i] marks which of the 15 columns in columnTitles are shown. Column 0
+                        // (the operation name) is always on, and the indexes of the two arrays match.
+                        bool[] columnShown = new bool[] {true, false, false, false, false, false, false, false, false, false, false, false, false,false,false};//项是否存储，索引从1开始
+                        string[] columnTitles = new string[] { "操作类名称", "X坐标", "Y坐标", "角度","最小分数", "缩放比例", "像素比例", "原点X坐标", "原点Y坐标", "半径", "圆度", "直径", "距离" ,"模板序号", "检测结果" };//表格列标题
 
                         string[] s = new string[15];
-                        string[] p = new string[data_n + 1];
                         s[0] = str;//操作类名称
                         // The field is initialised at construction, so this branch always creates
                         // a new list on each call.
@@ -2330,158 +2269,158 @@ namespace ZenviNo
                             if (commonResults[data_n].Q_COL != -9999)
                             {
                                 count++;
-                                a[1] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[1] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(Math.Round((double)commonResults[r].Q_COL, 5).ToString());
+                                    columnValues.Add(Math.Round(commonResults[r].Q_COL, 5).ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                             if (commonResults[data_n].Q_ROW != -9999)
                             {
                                 count++;
-                                a[2] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[2] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(Math.Round((double)commonResults[r].Q_ROW, 5).ToString());
+                                    columnValues.Add(Math.Round(commonResults[r].Q_ROW, 5).ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                             if (commonResults[data_n].Q_Angle != -9999)
                             {
                                 count++;
-                                a[3] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[3] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(Math.Round((double)commonResults[r].Q_Angle, 5).ToString());
+                                    columnValues.Add(Math.Round(commonResults[r].Q_Angle, 5).ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                             if (commonResults[data_n].Q_Socre != 0)
                             {
                                 count++;
-                                a[4] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[4] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(commonResults[r].Q_Socre.ToString());
+                                    columnValues.Add(commonResults[r].Q_Socre.ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                             if (commonResults[data_n].Q_Scale != 0)
                             {
                                 count++;
-                                a[5] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[5] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(commonResults[r].Q_Scale.ToString());
+                                    columnValues.Add(commonResults[r].Q_Scale.ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                             if (commonResults[data_n].Q_Pscale != 0)
                             {
                                 count++;
-                                a[6] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[6] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(commonResults[r].Q_Pscale.ToString());
+                                    columnValues.Add(commonResults[r].Q_Pscale.ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                             if (commonResults[data_n].Image_piX != 0)
                             {
                                 count++;
-                                a[7] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[7] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(commonResults[r].Image_piX.ToString());
+                                    columnValues.Add(commonResults[r].Image_piX.ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                             if (commonResults[data_n].Image_piY != 0)
                             {
                                 count++;
-                                a[8] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[8] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(commonResults[r].Image_piY.ToString());
+                                    columnValues.Add(commonResults[r].Image_piY.ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                             if (commonResults[data_n].Radius != 0)
                             {
                                 count++;
-                                a[9] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[9] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(Math.Round((double)commonResults[r].Radius, 5).ToString());
+                                    columnValues.Add(Math.Round(commonResults[r].Radius, 5).ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                             if (commonResults[data_n].Circular != 0)
                             {
                                 count++;
-                                a[10] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[10] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(Math.Round((double)commonResults[r].Circular, 5).ToString());
+                                    columnValues.Add(Math.Round(commonResults[r].Circular, 5).ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                             if (commonResults[data_n].Diameter != 0)
                             {
                                 count++;
-                                a[11] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[11] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(Math.Round((double)commonResults[r].Diameter, 5).ToString());
+                                    columnValues.Add(Math.Round(commonResults[r].Diameter, 5).ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                             if (commonResults[data_n].Distance != 0)
                             {
                                 count++;
-                                a[12] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[12] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(Math.Round((double)commonResults[r].Distance, 5).ToString());
+                                    columnValues.Add(Math.Round(commonResults[r].Distance, 5).ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
-                            // Model number is appended before the result text, as b puts 模板序号
+                            // Model number is appended before the result text, as columnTitles puts 模板序号
                             // (13) before 检测结果 (14). Cell order follows the order of resuleteme.
                             if (commonResults[data_n].ModelNum != -9999)
                             {
                                 count++;
-                                a[13] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[13] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(commonResults[r].ModelNum.ToString());
+                                    columnValues.Add(commonResults[r].ModelNum.ToString());
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                             if (commonResults[data_n].str != string.Empty && commonResults[data_n].str != null)
                             {
                                 count++;
-                                a[14] = true;
-                                List<string> a12 = new List<string>();
+                                columnShown[14] = true;
+                                List<string> columnValues = new List<string>();
                                 for (int r = 0; r < data_n + 1; r++)
                                 {
-                                    a12.Add(commonResults[r].str);
+                                    columnValues.Add(commonResults[r].str);
                                 }
-                                resuleteme.Add(a12);
+                                resuleteme.Add(columnValues);
                             }
                         }
 
@@ -2547,13 +2486,13 @@ namespace ZenviNo
                                 resule13 = new List<string>();
                             else
                                 resule13.Clear();
-                            // Columns are added in the order of b for every flag set in a. The
-                            // regrouping below runs once, when the last data column is added.
+                            // Columns are added in the order of columnTitles for every flag set in columnShown.
+                            // The regrouping below runs once, when the last data column is added.
                             for (int i = 0; i < 15; i++)
                             {
-                                if (a[i])
+                                if (columnShown[i])
                                 {
-                                    listView1.Columns.Add(b[i], widthlistview, System.Windows.Forms.HorizontalAlignment.Left);
+                                    listView1.Columns.Add(columnTitles[i], widthlistview, System.Windows.Forms.HorizontalAlignment.Left);
 
                                     if (i > 0 && listView1.Columns.Count == count + 1)//从索引一开始，与表格踪迹数相对应
                                     {
@@ -2742,22 +2681,22 @@ namespace ZenviNo
                             if (c_OneImage1.hWindow_Final1.hv_imageWidth > c_OneImage1.hWindow_Final1.hv_imageHeight)
                             {
                                 float width = c_OneImage1.hWindow_Final1.hv_imageWidth;
-                                float nwidth = c_OneImage1.Width;
+                                float windowWidth = c_OneImage1.Width;
                                 float height = c_OneImage1.hWindow_Final1.hv_imageHeight;
                                 float scale = height / width;
-                                float heigth = scale * nwidth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(heigth);
+                                float scaledHeight = scale * windowWidth + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight);
                             }
                             else
                             {
                                 float width = c_OneImage1.hWindow_Final1.hv_imageWidth;
-                                float heigth = c_OneImage1.Height;
+                                float windowHeight = c_OneImage1.Height;
                                 float height = c_OneImage1.hWindow_Final1.hv_imageHeight;
                                 // For portrait images the ratio is inverted and applied to the
                                 // window height.
                                 float scale = width / height;
-                                float nheigth1 = scale * heigth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(nheigth1);
+                                float scaledHeight = scale * windowHeight + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight);
                             }
                         }
                     }
@@ -2776,20 +2715,20 @@ namespace ZenviNo
                             if (c_TwoImage1.hWindow_Final1.hv_imageWidth > c_TwoImage1.hWindow_Final1.hv_imageHeight)
                             {
                                 float width = c_TwoImage1.hWindow_Final1.hv_imageWidth;
-                                float nwidth = c_TwoImage1.hWindow_Final1.Width;
+                                float windowWidth = c_TwoImage1.hWindow_Final1.Width;
                                 float height = c_TwoImage1.hWindow_Final1.hv_imageHeight;
                                 float scale = height / width;
-                                float heigth = scale * nwidth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(heigth);
+                                float scaledHeight = scale * windowWidth + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight);
                             }
                             else
                             {
                                 float width = c_TwoImage1.hWindow_Final1.hv_imageWidth;
-                                float heigth = c_TwoImage1.hWindow_Final1.Height;
+                                float windowHeight = c_TwoImage1.hWindow_Final1.Height;
                                 float height = c_TwoImage1.hWindow_Final1.hv_imageHeight;
                                 float scale = width / height;
-                                float nheigth1 = scale * heigth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(nheigth1);
+                                float scaledHeight = scale * windowHeight + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight);
                             }
                         }
                     }
@@ -2806,29 +2745,29 @@ namespace ZenviNo
                             if (c_ThreeImage1.hWindow_Final2.hv_imageWidth > c_ThreeImage1.hWindow_Final2.hv_imageHeight)
                             {
                                 float width = c_ThreeImage1.hWindow_Final2.hv_imageWidth;
-                                float nwidth = c_ThreeImage1.hWindow_Final2.Width;
+                                float windowWidth = c_ThreeImage1.hWindow_Final2.Width;
                                 float height = c_ThreeImage1.hWindow_Final2.hv_imageHeight;
                                 float scale = height / width;
-                                float heigth = scale * nwidth + 30;
+                                float scaledHeight = scale * windowWidth + 30;
                                 // Layouts with two rows of windows double the height of one
                                 // window. The vertical six layout uses 1.5 rows and the nine
                                 // layout uses 3.
-                                splitContainer1.SplitterDistance = Convert.ToInt32(heigth * 2);
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight * 2);
                             }
                             else
                             {
                                 float width = c_ThreeImage1.hWindow_Final2.hv_imageWidth;
-                                float heigth = c_ThreeImage1.hWindow_Final2.Height;
+                                float windowHeight = c_ThreeImage1.hWindow_Final2.Height;
                                 float height = c_ThreeImage1.hWindow_Final2.hv_imageHeight;
                                 float scale = width / height;
-                                float nheigth1 = scale * heigth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(nheigth1 * 2);
+                                float scaledHeight = scale * windowHeight + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight * 2);
                             }
                         }
                     }
                     catch (Exception ee)
                     {
-                        UI_MessageBox.Instance.MessageBoxShow(ee.Message.ToString(), TipType.Fail);
+                        UI_MessageBox.Instance.MessageBoxShow(ee.Message, TipType.Fail);
                     }
                     break;
                 case FromType.Four:
@@ -2839,20 +2778,20 @@ namespace ZenviNo
                             if (c_FourImage1.hWindow_Final1.hv_imageWidth > c_FourImage1.hWindow_Final1.hv_imageHeight)
                             {
                                 float width = c_FourImage1.hWindow_Final1.hv_imageWidth;
-                                float nwidth = c_FourImage1.hWindow_Final1.Width;
+                                float windowWidth = c_FourImage1.hWindow_Final1.Width;
                                 float height = c_FourImage1.hWindow_Final1.hv_imageHeight;
                                 float scale = height / width;
-                                float heigth = scale * nwidth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(heigth * 2);
+                                float scaledHeight = scale * windowWidth + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight * 2);
                             }
                             else
                             {
                                 float width = c_FourImage1.hWindow_Final1.hv_imageWidth;
-                                float heigth = c_FourImage1.hWindow_Final1.Height;
+                                float windowHeight = c_FourImage1.hWindow_Final1.Height;
                                 float height = c_FourImage1.hWindow_Final1.hv_imageHeight;
                                 float scale = width / height;
-                                float nheigth1 = scale * heigth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(nheigth1 * 2);
+                                float scaledHeight = scale * windowHeight + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight * 2);
                             }
                         }
                     }
@@ -2869,20 +2808,20 @@ namespace ZenviNo
                             if (c_SixImageo1.hWindow_Final1.hv_imageWidth > c_SixImageo1.hWindow_Final1.hv_imageHeight)
                             {
                                 float width = c_SixImageo1.hWindow_Final1.hv_imageWidth;
-                                float nwidth = c_SixImageo1.hWindow_Final1.Width;
+                                float windowWidth = c_SixImageo1.hWindow_Final1.Width;
                                 float height = c_SixImageo1.hWindow_Final1.hv_imageHeight;
                                 float scale = height / width;
-                                float heigth = scale * nwidth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(heigth * 2);
+                                float scaledHeight = scale * windowWidth + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight * 2);
                             }
                             else
                             {
                                 float width = c_SixImageo1.hWindow_Final1.hv_imageWidth;
-                                float heigth = c_SixImageo1.hWindow_Final1.Height;
+                                float windowHeight = c_SixImageo1.hWindow_Final1.Height;
                                 float height = c_SixImageo1.hWindow_Final1.hv_imageHeight;
                                 float scale = width / height;
-                                float nheigth1 = scale * heigth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(nheigth1 * 2);
+                                float scaledHeight = scale * windowHeight + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight * 2);
                             }
                         }
                     }
@@ -2899,21 +2838,21 @@ namespace ZenviNo
                             if (c_SixImaget1.hWindow_Final1.hv_imageWidth > c_SixImaget1.hWindow_Final1.hv_imageHeight)
                             {
                                 float width = c_SixImaget1.hWindow_Final1.hv_imageWidth;
-                                float nwidth = c_SixImaget1.hWindow_Final1.Width;
+                                float windowWidth = c_SixImaget1.hWindow_Final1.Width;
                                 float height = c_SixImaget1.hWindow_Final1.hv_imageHeight;
                                 float scale = height / width;
-                                float heigth = scale * nwidth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(heigth / 2 * 3);
+                                float scaledHeight = scale * windowWidth + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight / 2 * 3);
                             }
                             else
                             {
                                 float width = c_SixImaget1.hWindow_Final1.hv_imageWidth;
-                                float heigth = c_SixImaget1.hWindow_Final1.Height;
+                                float windowHeight = c_SixImaget1.hWindow_Final1.Height;
                                 float height = c_SixImaget1.hWindow_Final1.hv_imageHeight;
                                 // This branch uses height/width in both cases.
                                 float scale = height / width;
-                                float nheigth1 = scale * heigth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(nheigth1 / 2 * 3);
+                                float scaledHeight = scale * windowHeight + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight / 2 * 3);
                             }
                         }
                     }
@@ -2930,20 +2869,20 @@ namespace ZenviNo
                             if (c_NineImage1.hWindow_Final1.hv_imageWidth > c_NineImage1.hWindow_Final1.hv_imageHeight)
                             {
                                 float width = c_NineImage1.hWindow_Final1.hv_imageWidth;
-                                float nwidth = c_NineImage1.hWindow_Final1.Width;
+                                float windowWidth = c_NineImage1.hWindow_Final1.Width;
                                 float height = c_NineImage1.hWindow_Final1.hv_imageHeight;
                                 float scale = height / width;
-                                float heigth = scale * nwidth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(heigth * 3);
+                                float scaledHeight = scale * windowWidth + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight * 3);
                             }
                             else
                             {
                                 float width = c_NineImage1.hWindow_Final1.hv_imageWidth;
-                                float nheigth = c_NineImage1.hWindow_Final1.Width;
+                                float windowWidth = c_NineImage1.hWindow_Final1.Width;
                                 float height = c_NineImage1.hWindow_Final1.hv_imageHeight;
                                 float scale = width / height;
-                                float nheigth1 = scale * nheigth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(nheigth1 * 3);
+                                float scaledHeight = scale * windowWidth + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight * 3);
                             }
                         }
                     }
@@ -2960,20 +2899,20 @@ namespace ZenviNo
                             if (hWindow_Final1.hv_imageWidth > hWindow_Final1.hv_imageHeight)
                             {
                                 float width = hWindow_Final1.hv_imageWidth;
-                                float nwidth = hWindow_Final1.Width;
+                                float windowWidth = hWindow_Final1.Width;
                                 float height = hWindow_Final1.hv_imageHeight;
                                 float scale = height / width;
-                                float heigth = scale * nwidth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(heigth);
+                                float scaledHeight = scale * windowWidth + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight);
                             }
                             else
                             {
                                 float width = hWindow_Final1.hv_imageWidth;
-                                float nheigth = hWindow_Final1.Height;
+                                float windowHeight = hWindow_Final1.Height;
                                 float height = hWindow_Final1.hv_imageHeight;
                                 float scale = width / height;
-                                float nheigth1 = scale * nheigth + 30;
-                                splitContainer1.SplitterDistance = Convert.ToInt32(nheigth1);
+                                float scaledHeight = scale * windowHeight + 30;
+                                splitContainer1.SplitterDistance = Convert.ToInt32(scaledHeight);
                             }
                         }
                     }
@@ -3168,8 +3107,8 @@ namespace ZenviNo
         {
             if (!Project.CheckLimit())
                 return;
-            UI_Operateset aera = new UI_Operateset(this);
-            aera.ShowDialog();
+            UI_Operateset operateset = new UI_Operateset(this);
+            operateset.ShowDialog();
         }
 
         private void toolStripButton10_Click(object sender, EventArgs e)
@@ -3220,7 +3159,7 @@ namespace ZenviNo
                     m_AcqDevice.RealTime = true;
                     // If the camera's trigger mode is 2, it is switched to line trigger and any
                     // thread blocked on eventWait is released before live grabbing starts.
-                    if (m_AcqDevice._TrigerMode == 2)
+                    if (m_AcqDevice._TrigerMode == (int)TRIGGER_MODE.MOdESOFTWARE)
                     {
                         Operatetool.Set_Camertype(TRIGGER_MODE.LINE);
                         if (m_AcqDevice.eventWait != null)
@@ -3244,7 +3183,7 @@ namespace ZenviNo
                         {
                             try
                             {
-                                m_AcqDevice.SetExposureTime((double)Operatetool.m_ExposeTime);
+                                m_AcqDevice.SetExposureTime(Operatetool.m_ExposeTime);
                                 // Each pass runs only while no editor form is open
                                 // (Solution.starfrom false), the operation is not running,
                                 // AutoImageMode is off, and the operation's run state is not
@@ -3290,7 +3229,7 @@ namespace ZenviNo
                                                         // during live view take effect on the next frame.
                                                         if (Operatetool.m_ExposeTime != m_AcqDevice.m_ExposeTime)
                                                         {
-                                                            m_AcqDevice.SetExposureTime((double)Operatetool.m_ExposeTime);
+                                                            m_AcqDevice.SetExposureTime(Operatetool.m_ExposeTime);
                                                         }
                                                         if (!m_AcqDevice.CaptureImage(true))
                                                         {
