@@ -246,20 +246,20 @@ namespace ZenviNo
         {
             try
             {
-                string[] strArray = Directory.GetFiles(Configuration.Systempath + @"\Config\Project\MainOpera");
-                for (int index = 0; index < strArray.Length; ++index)
+                string[] files = Directory.GetFiles(Configuration.Systempath + @"\Config\Project\MainOpera");
+                for (int index = 0; index < files.Length; ++index)
                 {
-                    string str = Path.GetFileNameWithoutExtension(strArray[index]);
-                    if (str == operaname)
+                    string fileName = Path.GetFileNameWithoutExtension(files[index]);
+                    if (fileName == operaname)
                     {
-                        File.SetAttributes(strArray[index], System.IO.FileAttributes.Normal);
-                        string path1 = strArray[index];
+                        File.SetAttributes(files[index], System.IO.FileAttributes.Normal);
+                        string path1 = files[index];
                         var fileInfo = new FileInfo(path1);
                         //使用Attributes属性去掉系统对文件的只读属性限制
                         fileInfo.Attributes = System.IO.FileAttributes.Normal;
                         //删除文件
                         File.Delete(path1);
-                        File.Delete(strArray[index]);
+                        File.Delete(files[index]);
                     }
                 }
             }
@@ -278,138 +278,74 @@ namespace ZenviNo
             if (operasetstr == null)
             {
                 operasetstr = new Dictionary<string, Operastrset>();  //线程和相机绑定
-                Operastrset ff = new Operastrset();
-                Operastrset ff1 = new Operastrset();
-                Operastrset ff1_2 = new Operastrset();
-                Operastrset ff2 = new Operastrset();
-                Operastrset ff2_2 = new Operastrset();
-                Operastrset ff2_3 = new Operastrset();
-                Operastrset ff3 = new Operastrset();
-                Operastrset ff3_2 = new Operastrset();
-                Operastrset ff3_3 = new Operastrset();
-                Operastrset ff3_4 = new Operastrset();
-                Operastrset ff41 = new Operastrset();
-                Operastrset ff41_2 = new Operastrset();
-                Operastrset ff41_3 = new Operastrset();
-                Operastrset ff41_4 = new Operastrset();
-                Operastrset ff41_5 = new Operastrset();
-                Operastrset ff41_6 = new Operastrset();
-                Operastrset ff42 = new Operastrset();
-                Operastrset ff42_2 = new Operastrset();
-                Operastrset ff42_3 = new Operastrset();
-                Operastrset ff42_4 = new Operastrset();
-                Operastrset ff42_5 = new Operastrset();
-                Operastrset ff42_6 = new Operastrset();
-                Operastrset ff43 = new Operastrset();
-                Operastrset ff43_2 = new Operastrset();
-                Operastrset ff43_3 = new Operastrset();
-                Operastrset ff43_4 = new Operastrset();
-                Operastrset ff43_5 = new Operastrset();
-                Operastrset ff43_6 = new Operastrset();
-                Operastrset ff43_7 = new Operastrset();
-                Operastrset ff43_8 = new Operastrset();
-                Operastrset ff43_9 = new Operastrset();
-                Operastrset ff4 = new Operastrset();
-                operasetstr.Add("1画布", ff);
-                operasetstr.Add("2画布-1窗口", ff1);
-                operasetstr.Add("2画布-2窗口", ff1_2);
-                operasetstr.Add("3画布-1窗口", ff2);
-                operasetstr.Add("3画布-2窗口", ff2_2);
-                operasetstr.Add("3画布-3窗口", ff2_3);
-                operasetstr.Add("4画布-1窗口", ff3);
-                operasetstr.Add("4画布-2窗口", ff3_2);
-                operasetstr.Add("4画布-3窗口", ff3_3);
-                operasetstr.Add("4画布-4窗口", ff3_4);
-                operasetstr.Add("6画布1-1窗口", ff41);
-                operasetstr.Add("6画布1-2窗口", ff41_2);
-                operasetstr.Add("6画布1-3窗口", ff41_3);
-                operasetstr.Add("6画布1-4窗口", ff41_4);
-                operasetstr.Add("6画布1-5窗口", ff41_5);
-                operasetstr.Add("6画布1-6窗口", ff41_6);
-                operasetstr.Add("6画布2-1窗口", ff42);
-                operasetstr.Add("6画布2-2窗口", ff42_2);
-                operasetstr.Add("6画布2-3窗口", ff42_3);
-                operasetstr.Add("6画布2-4窗口", ff42_4);
-                operasetstr.Add("6画布2-5窗口", ff42_5);
-                operasetstr.Add("6画布2-6窗口", ff42_6);
-                operasetstr.Add("9画布-1窗口", ff43);
-                operasetstr.Add("9画布-2窗口", ff43_2);
-                operasetstr.Add("9画布-3窗口", ff43_3);
-                operasetstr.Add("9画布-4窗口", ff43_4);
-                operasetstr.Add("9画布-5窗口", ff43_5);
-                operasetstr.Add("9画布-6窗口", ff43_6);
-                operasetstr.Add("9画布-7窗口", ff43_7);
-                operasetstr.Add("9画布-8窗口", ff43_8);
-                operasetstr.Add("9画布-9窗口", ff43_9);
-                operasetstr.Add("不绑定", ff4);
+                operasetstr.Add("1画布", new Operastrset());
+                operasetstr.Add("2画布-1窗口", new Operastrset());
+                operasetstr.Add("2画布-2窗口", new Operastrset());
+                operasetstr.Add("3画布-1窗口", new Operastrset());
+                operasetstr.Add("3画布-2窗口", new Operastrset());
+                operasetstr.Add("3画布-3窗口", new Operastrset());
+                operasetstr.Add("4画布-1窗口", new Operastrset());
+                operasetstr.Add("4画布-2窗口", new Operastrset());
+                operasetstr.Add("4画布-3窗口", new Operastrset());
+                operasetstr.Add("4画布-4窗口", new Operastrset());
+                operasetstr.Add("6画布1-1窗口", new Operastrset());
+                operasetstr.Add("6画布1-2窗口", new Operastrset());
+                operasetstr.Add("6画布1-3窗口", new Operastrset());
+                operasetstr.Add("6画布1-4窗口", new Operastrset());
+                operasetstr.Add("6画布1-5窗口", new Operastrset());
+                operasetstr.Add("6画布1-6窗口", new Operastrset());
+                operasetstr.Add("6画布2-1窗口", new Operastrset());
+                operasetstr.Add("6画布2-2窗口", new Operastrset());
+                operasetstr.Add("6画布2-3窗口", new Operastrset());
+                operasetstr.Add("6画布2-4窗口", new Operastrset());
+                operasetstr.Add("6画布2-5窗口", new Operastrset());
+                operasetstr.Add("6画布2-6窗口", new Operastrset());
+                operasetstr.Add("9画布-1窗口", new Operastrset());
+                operasetstr.Add("9画布-2窗口", new Operastrset());
+                operasetstr.Add("9画布-3窗口", new Operastrset());
+                operasetstr.Add("9画布-4窗口", new Operastrset());
+                operasetstr.Add("9画布-5窗口", new Operastrset());
+                operasetstr.Add("9画布-6窗口", new Operastrset());
+                operasetstr.Add("9画布-7窗口", new Operastrset());
+                operasetstr.Add("9画布-8窗口", new Operastrset());
+                operasetstr.Add("9画布-9窗口", new Operastrset());
+                operasetstr.Add("不绑定", new Operastrset());
             }
             else if (operasetstr.Count != 32)
             {
                 operasetstr.Clear();
-                Operastrset ff = new Operastrset();
-                Operastrset ff1 = new Operastrset();
-                Operastrset ff1_2 = new Operastrset();
-                Operastrset ff2 = new Operastrset();
-                Operastrset ff2_2 = new Operastrset();
-                Operastrset ff2_3 = new Operastrset();
-                Operastrset ff3 = new Operastrset();
-                Operastrset ff3_2 = new Operastrset();
-                Operastrset ff3_3 = new Operastrset();
-                Operastrset ff3_4 = new Operastrset();
-                Operastrset ff41 = new Operastrset();
-                Operastrset ff41_2 = new Operastrset();
-                Operastrset ff41_3 = new Operastrset();
-                Operastrset ff41_4 = new Operastrset();
-                Operastrset ff41_5 = new Operastrset();
-                Operastrset ff41_6 = new Operastrset();
-                Operastrset ff42 = new Operastrset();
-                Operastrset ff42_2 = new Operastrset();
-                Operastrset ff42_3 = new Operastrset();
-                Operastrset ff42_4 = new Operastrset();
-                Operastrset ff42_5 = new Operastrset();
-                Operastrset ff42_6 = new Operastrset();
-                Operastrset ff43 = new Operastrset();
-                Operastrset ff43_2 = new Operastrset();
-                Operastrset ff43_3 = new Operastrset();
-                Operastrset ff43_4 = new Operastrset();
-                Operastrset ff43_5 = new Operastrset();
-                Operastrset ff43_6 = new Operastrset();
-                Operastrset ff43_7 = new Operastrset();
-                Operastrset ff43_8 = new Operastrset();
-                Operastrset ff43_9 = new Operastrset();
-                Operastrset ff4 = new Operastrset();
-                operasetstr.Add("1画布", ff);
-                operasetstr.Add("2画布-1窗口", ff1);
-                operasetstr.Add("2画布-2窗口", ff1_2);
-                operasetstr.Add("3画布-1窗口", ff2);
-                operasetstr.Add("3画布-2窗口", ff2_2);
-                operasetstr.Add("3画布-3窗口", ff2_3);
-                operasetstr.Add("4画布-1窗口", ff3);
-                operasetstr.Add("4画布-2窗口", ff3_2);
-                operasetstr.Add("4画布-3窗口", ff3_3);
-                operasetstr.Add("4画布-4窗口", ff3_4);
-                operasetstr.Add("6画布1-1窗口", ff41);
-                operasetstr.Add("6画布1-2窗口", ff41_2);
-                operasetstr.Add("6画布1-3窗口", ff41_3);
-                operasetstr.Add("6画布1-4窗口", ff41_4);
-                operasetstr.Add("6画布1-5窗口", ff41_5);
-                operasetstr.Add("6画布1-6窗口", ff41_6);
-                operasetstr.Add("6画布2-1窗口", ff42);
-                operasetstr.Add("6画布2-2窗口", ff42_2);
-                operasetstr.Add("6画布2-3窗口", ff42_3);
-                operasetstr.Add("6画布2-4窗口", ff42_4);
-                operasetstr.Add("6画布2-5窗口", ff42_5);
-                operasetstr.Add("6画布2-6窗口", ff42_6);
-                operasetstr.Add("9画布-1窗口", ff43);
-                operasetstr.Add("9画布-2窗口", ff43_2);
-                operasetstr.Add("9画布-3窗口", ff43_3);
-                operasetstr.Add("9画布-4窗口", ff43_4);
-                operasetstr.Add("9画布-5窗口", ff43_5);
-                operasetstr.Add("9画布-6窗口", ff43_6);
-                operasetstr.Add("9画布-7窗口", ff43_7);
-                operasetstr.Add("9画布-8窗口", ff43_8);
-                operasetstr.Add("9画布-9窗口", ff43_9);
-                operasetstr.Add("不绑定", ff4);
+                operasetstr.Add("1画布", new Operastrset());
+                operasetstr.Add("2画布-1窗口", new Operastrset());
+                operasetstr.Add("2画布-2窗口", new Operastrset());
+                operasetstr.Add("3画布-1窗口", new Operastrset());
+                operasetstr.Add("3画布-2窗口", new Operastrset());
+                operasetstr.Add("3画布-3窗口", new Operastrset());
+                operasetstr.Add("4画布-1窗口", new Operastrset());
+                operasetstr.Add("4画布-2窗口", new Operastrset());
+                operasetstr.Add("4画布-3窗口", new Operastrset());
+                operasetstr.Add("4画布-4窗口", new Operastrset());
+                operasetstr.Add("6画布1-1窗口", new Operastrset());
+                operasetstr.Add("6画布1-2窗口", new Operastrset());
+                operasetstr.Add("6画布1-3窗口", new Operastrset());
+                operasetstr.Add("6画布1-4窗口", new Operastrset());
+                operasetstr.Add("6画布1-5窗口", new Operastrset());
+                operasetstr.Add("6画布1-6窗口", new Operastrset());
+                operasetstr.Add("6画布2-1窗口", new Operastrset());
+                operasetstr.Add("6画布2-2窗口", new Operastrset());
+                operasetstr.Add("6画布2-3窗口", new Operastrset());
+                operasetstr.Add("6画布2-4窗口", new Operastrset());
+                operasetstr.Add("6画布2-5窗口", new Operastrset());
+                operasetstr.Add("6画布2-6窗口", new Operastrset());
+                operasetstr.Add("9画布-1窗口", new Operastrset());
+                operasetstr.Add("9画布-2窗口", new Operastrset());
+                operasetstr.Add("9画布-3窗口", new Operastrset());
+                operasetstr.Add("9画布-4窗口", new Operastrset());
+                operasetstr.Add("9画布-5窗口", new Operastrset());
+                operasetstr.Add("9画布-6窗口", new Operastrset());
+                operasetstr.Add("9画布-7窗口", new Operastrset());
+                operasetstr.Add("9画布-8窗口", new Operastrset());
+                operasetstr.Add("9画布-9窗口", new Operastrset());
+                operasetstr.Add("不绑定", new Operastrset());
             }
         }
         /// <summary>
@@ -446,35 +382,35 @@ namespace ZenviNo
                 Log.SaveError(exception);
                 try
                 {
-                    string pathna;
+                    string backupPath;
                     switch (Machine.programtitlenum)
                     {
                         case programnum.程序0://工位1
-                            pathna = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle0);
+                            backupPath = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle0);
                             break;
                         case programnum.程序1://工位2
-                            pathna = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle1);
+                            backupPath = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle1);
                             break;
                         case programnum.程序2://工位3
-                            pathna = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle2);
+                            backupPath = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle2);
                             break;
                         case programnum.程序3://工位4
-                            pathna = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle3);
+                            backupPath = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle3);
                             break;
                         case programnum.程序4://工位5
-                            pathna = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle4);
+                            backupPath = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle4);
                             break;
                         case programnum.程序5://工位6
-                            pathna = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle5);
+                            backupPath = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle5);
                             break;
                         default:
-                            pathna = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle0);
+                            backupPath = string.Format(Configuration.Systempath + @"\Config\Backup\Project\MainOpera\{0}.zalbeto", Project.Instance.configuration.ProgramTitle0);
                             break;
                     }
-                    if (File.Exists(pathna))
+                    if (File.Exists(backupPath))
                     {
                         IFormatter formatter = new BinaryFormatter();
-                        using (Stream stream = new FileStream(pathna, FileMode.Open, FileAccess.Read, FileShare.None))
+                        using (Stream stream = new FileStream(backupPath, FileMode.Open, FileAccess.Read, FileShare.None))
                             _instance = (Cloneobject)formatter.Deserialize(stream);
                         if (_instance.visionOperates != null)
                         {

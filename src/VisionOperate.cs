@@ -754,17 +754,16 @@ namespace ZenviNo
                                                 job._logger?.LogInformation("存图开始");
                                                 try
                                                 {
-                                                    HObject _Hobject = new HObject();
+                                                    HObject rawImage;
 
                                                     // The raw image is taken from the job's acquisition
                                                     // tool output, not from himage. If that output is
                                                     // missing, no source image is written, and the
                                                     // marked image in Mode 0 is built from a null
                                                     // object.
-                                                    _Hobject = (HObject)job.GeOutPutParamByName("采集图像" + ".图像", DataType.HObject); ;
-                                                    string rulecmd = string.Empty;
+                                                    rawImage = (HObject)job.GeOutPutParamByName("采集图像" + ".图像", DataType.HObject);
                                                     //运行成功保存原图
-                                                    string Runtime, resshorid, resultimagepath;
+                                                    string resultDir;
                                                     // The raw image is stored under
                                                     // imageSavePath\yyyyMMdd\Imgid\station\source.jpg.
                                                     // The OK and NG flags are independent, so each
@@ -772,36 +771,35 @@ namespace ZenviNo
                                                     // set.
                                                     if (Project.Instance.bOKSave && runresult)
                                                     {
-                                                        string localurl = Project.Instance.imageSavePath + @"\" + DateTime.Now.ToString("yyyyMMdd") + @"\" + c_ZaldeRen1.cloneobject.visionOperates[_index].Imgid + @"\" + Operatename;
-                                                        if (!Directory.Exists(localurl))
-                                                            Directory.CreateDirectory(localurl);
-                                                        imageSavePath = localurl + @"\" + "source.jpg";
-                                                        if (_Hobject != null && _Hobject.IsInitialized())
-                                                            HOperatorSet.WriteImage(_Hobject, "jpg", 0, localurl + @"\" + "source");
+                                                        string sourceDir = Project.Instance.imageSavePath + @"\" + DateTime.Now.ToString("yyyyMMdd") + @"\" + c_ZaldeRen1.cloneobject.visionOperates[_index].Imgid + @"\" + Operatename;
+                                                        if (!Directory.Exists(sourceDir))
+                                                            Directory.CreateDirectory(sourceDir);
+                                                        imageSavePath = sourceDir + @"\" + "source.jpg";
+                                                        if (rawImage != null && rawImage.IsInitialized())
+                                                            HOperatorSet.WriteImage(rawImage, "jpg", 0, sourceDir + @"\" + "source");
                                                     }
                                                     //运行失败保存原图
                                                     else if (Project.Instance.bNGSave && !runresult)
                                                     {
-                                                        string localurl = Project.Instance.imageSavePath + @"\" + DateTime.Now.ToString("yyyyMMdd") + @"\" + c_ZaldeRen1.cloneobject.visionOperates[_index].Imgid + @"\" + Operatename;
-                                                        if (!Directory.Exists(localurl))
-                                                            Directory.CreateDirectory(localurl);
-                                                        imageSavePath = localurl + @"\" + "source.jpg";
-                                                        if (_Hobject != null && _Hobject.IsInitialized())
-                                                            HOperatorSet.WriteImage(_Hobject, "jpg", 0, localurl + @"\" + "source");
+                                                        string sourceDir = Project.Instance.imageSavePath + @"\" + DateTime.Now.ToString("yyyyMMdd") + @"\" + c_ZaldeRen1.cloneobject.visionOperates[_index].Imgid + @"\" + Operatename;
+                                                        if (!Directory.Exists(sourceDir))
+                                                            Directory.CreateDirectory(sourceDir);
+                                                        imageSavePath = sourceDir + @"\" + "source.jpg";
+                                                        if (rawImage != null && rawImage.IsInitialized())
+                                                            HOperatorSet.WriteImage(rawImage, "jpg", 0, sourceDir + @"\" + "source");
                                                     }
                                                     job._logger?.LogInformation("原图保存完成");
-                                                    Runtime = runresult ? "OK" : "NG";
                                                     // The result folder uses the same date, Imgid and
                                                     // station layout under ReslutimageSavePath. A
                                                     // trailing separator is added because DumpWindow2D
                                                     // appends the file name directly.
-                                                    resshorid = Project.Instance.ReslutimageSavePath + @"\" + DateTime.Now.ToString("yyyyMMdd") + @"\" + c_ZaldeRen1.cloneobject.visionOperates[_index].Imgid + @"\" + Operatename;
-                                                    if (!Directory.Exists(resshorid))
-                                                        Directory.CreateDirectory(resshorid);
-                                                    resshorid += @"\";
-                                                    imageresultPath = resshorid + "inspect.jpg";
+                                                    resultDir = Project.Instance.ReslutimageSavePath + @"\" + DateTime.Now.ToString("yyyyMMdd") + @"\" + c_ZaldeRen1.cloneobject.visionOperates[_index].Imgid + @"\" + Operatename;
+                                                    if (!Directory.Exists(resultDir))
+                                                        Directory.CreateDirectory(resultDir);
+                                                    resultDir += @"\";
+                                                    imageresultPath = resultDir + "inspect.jpg";
 
-                                                    DumpWindow2D(resshorid);
+                                                    DumpWindow2D(resultDir);
                                                     job._logger?.LogInformation("窗口图保存完成");
                                                     // Serializes the painting and UI update across
                                                     // overlapping save tasks on this station.
@@ -809,9 +807,9 @@ namespace ZenviNo
                                                     {
                                                         if (Project.Instance.Mode == 0)
                                                         {
-                                                            HImage image = new HImage(_Hobject);
+                                                            HImage image = new HImage(rawImage);
                                                             image = Painrgb(job, image, 255, 0, 0);
-                                                            image?.WriteImage("jpg", 0, resshorid + "inspect.jpg");
+                                                            image?.WriteImage("jpg", 0, resultDir + "inspect.jpg");
                                                         }
                                                         // Runtu belongs to the UI thread, so its Enabled
                                                         // state is changed through Invoke. This blocks the
@@ -824,10 +822,8 @@ namespace ZenviNo
                                                     }
                                                     // Old date folders are pruned after every save,
                                                     // under both the raw and the result image roots.
-                                                    rulecmd = Project.Instance.imageSavePath + @"\";
-                                                    ClearFile(rulecmd);
-                                                    rulecmd = Project.Instance.ReslutimageSavePath + @"\";
-                                                    ClearFile(rulecmd);
+                                                    ClearFile(Project.Instance.imageSavePath + @"\");
+                                                    ClearFile(Project.Instance.ReslutimageSavePath + @"\");
                                                     job._logger?.LogInformation("清除完成");
                                                 }
                                                 catch (Exception ex)
@@ -890,11 +886,11 @@ namespace ZenviNo
                             {
                                 try
                                 {
-                                    Bitmap p = Resources.注册图像;
-                                    if (p == null)
-                                        p = Resources.注册图像;
-                                    himage = new HImage(Bitmap2HObject(p));
-                                    p.Dispose();
+                                    Bitmap registered = Resources.注册图像;
+                                    if (registered == null)
+                                        registered = Resources.注册图像;
+                                    himage = new HImage(Bitmap2HObject(registered));
+                                    registered.Dispose();
                                 }
                                 catch (Exception ex)
                                 {
@@ -948,8 +944,8 @@ namespace ZenviNo
             // only when the file is first created.
             try
             {
-                string rifo = DateTime.Now.ToString("yyyy-MM-dd");
-                string path = "F:\\garretor\\ProData\\" + rifo + ".csv";
+                string date = DateTime.Now.ToString("yyyy-MM-dd");
+                string path = "F:\\garretor\\ProData\\" + date + ".csv";
                 // 确保路径的文件夹存在
                 if (!System.IO.Directory.Exists(Path.GetDirectoryName(path)))
                 {
@@ -968,7 +964,7 @@ namespace ZenviNo
                 string csvLine = string.Join(",", dataList);
 
                 // 保存数据到 CSV 文件
-                using (StreamWriter writer = new StreamWriter("F:\\garretor\\ProData\\" + rifo + ".csv", true, System.Text.Encoding.UTF8))
+                using (StreamWriter writer = new StreamWriter("F:\\garretor\\ProData\\" + date + ".csv", true, System.Text.Encoding.UTF8))
                 {
                     writer.WriteLine(csvLine);
                 }
@@ -992,12 +988,11 @@ namespace ZenviNo
                 // Only the direct subfolders, which are the yyyyMMdd folders written by Run, are
                 // aged and deleted recursively. Files that sit directly in the path are left
                 // alone.
-                string[] strs = System.IO.Directory.GetDirectories(path);
-                for (int i = 0; i < strs.Length; i++)
+                string[] dirs = System.IO.Directory.GetDirectories(path);
+                for (int i = 0; i < dirs.Length; i++)
                 {
-                    DirectoryInfo di = new DirectoryInfo(strs[i]);
+                    DirectoryInfo di = new DirectoryInfo(dirs[i]);
                     DateTime dt = di.CreationTime;
-                    int dif = (now - dt).Days;
                     // savetype 0 counts daynum in days and deletes at exactly daynum days or more.
                     // savetype 1 counts in 30-day months and savetype 2 in 365-day years, and both
                     // delete only when the age is strictly greater. For example, with daynum 2 and
@@ -1012,20 +1007,20 @@ namespace ZenviNo
                             {
                                 // A folder that cannot be deleted throws into the outer catch, and
                                 // the remaining folders are not visited in this sweep.
-                                System.IO.Directory.Delete(strs[i], true);
+                                System.IO.Directory.Delete(dirs[i], true);
                             }
                             break;
                         case 1:
 
                             if ((now - dt).Days > Project.Instance.daynum * 30)
                             {
-                                System.IO.Directory.Delete(strs[i], true);
+                                System.IO.Directory.Delete(dirs[i], true);
                             }
                             break;
                         case 2:
                             if ((now - dt).Days > Project.Instance.daynum * 365)
                             {
-                                System.IO.Directory.Delete(strs[i], true);
+                                System.IO.Directory.Delete(dirs[i], true);
                             }
                             break;
                         default: break;
@@ -1049,17 +1044,17 @@ namespace ZenviNo
             Stopwatch stopwatch = new Stopwatch();
             HRegion hRegion = job.ResultRegion.DilationCircle(10);
             hRegion = hRegion.Difference(job.ResultRegion);
-            HImage imag = new HImage(), imag1 = new HImage(), imag2 = new HImage();
+            HImage red = new HImage(), green = new HImage(), blue = new HImage();
             try
             {
                 if ((int)image.CountChannels() == 1)
                 {
                     stopwatch.Restart();
-                    imag = image.PaintRegion(hRegion, r, "fill");
-                    imag1 = image.PaintRegion(hRegion, g, "fill");
-                    imag2 = image.PaintRegion(hRegion, b, "fill");
+                    red = image.PaintRegion(hRegion, r, "fill");
+                    green = image.PaintRegion(hRegion, g, "fill");
+                    blue = image.PaintRegion(hRegion, b, "fill");
                     stopwatch.Stop();
-                    image = imag.Compose3(imag1, imag2);
+                    image = red.Compose3(green, blue);
                 }
 
                 else if ((int)image.CountChannels() == 3)
@@ -1079,7 +1074,7 @@ namespace ZenviNo
             {
                 // The intermediate images are always disposed. In the gray case the composed
                 // result is a separate object, so it survives this cleanup.
-                imag.Dispose(); imag1.Dispose(); imag2.Dispose();
+                red.Dispose(); green.Dispose(); blue.Dispose();
             }
         }
 
@@ -1342,7 +1337,7 @@ namespace ZenviNo
                                 if (!m_AcqDevice.CaptureImage(true))
                                 {
                                     Ngshow(false);
-                                    UI_Out.M_instance.OutputMsg(string.Format("触发失败"), Color.Red);
+                                    UI_Out.M_instance.OutputMsg("触发失败", Color.Red);
                                     res = null;
                                     if (File.Exists(Configuration.Systempath + @"\Config\Image\" + CamerID.ToString() + ".tif"))
                                     {
@@ -1433,14 +1428,14 @@ namespace ZenviNo
                 {
                     try
                     {
-                        Bitmap p = Resources.注册图像;
-                        if (p == null)
-                            p = Resources.注册图像;
-                        himage = new HImage(Bitmap2HObject(p));
+                        Bitmap registered = Resources.注册图像;
+                        if (registered == null)
+                            registered = Resources.注册图像;
+                        himage = new HImage(Bitmap2HObject(registered));
                         // This assignment is replaced below whenever himage is valid, so the
                         // disposed bitmap is not what the caller receives in that case.
-                        res = p;
-                        p.Dispose();
+                        res = registered;
+                        registered.Dispose();
                     }
                     catch (Exception ex)
                     {
@@ -1483,7 +1478,7 @@ namespace ZenviNo
                             {
                                 Ngshow(false);
 
-                                UI_Out.M_instance.OutputMsg(string.Format("触发失败"), Color.Red);
+                                UI_Out.M_instance.OutputMsg("触发失败", Color.Red);
                                 res = null;
                                 if (File.Exists(Configuration.Systempath + @"\Config\Image\" + CamerID.ToString() + ".tif"))
                                 {
@@ -1569,12 +1564,12 @@ namespace ZenviNo
                 {
                     try
                     {
-                        Bitmap p = Resources.注册图像;
-                        if (p == null)
-                            p = Resources.注册图像;
-                        himage = new HImage(Bitmap2HObject(p));
-                        res = p;
-                        p.Dispose();
+                        Bitmap registered = Resources.注册图像;
+                        if (registered == null)
+                            registered = Resources.注册图像;
+                        himage = new HImage(Bitmap2HObject(registered));
+                        res = registered;
+                        registered.Dispose();
                     }
                     catch (Exception ex)
                     {
@@ -1723,10 +1718,10 @@ namespace ZenviNo
             // HImagebyte returns only its first channel.
             if (himage == null)
             {
-                Bitmap p = Resources.注册图像;
-                himage = new HImage(Bitmap2HObject(p));
+                Bitmap registered = Resources.注册图像;
+                himage = new HImage(Bitmap2HObject(registered));
                 res = HImagebyte(himage, out Width, out Height);
-                p.Dispose();
+                registered.Dispose();
             }
             if (himage != null && himage.IsInitialized())
             {
@@ -1822,25 +1817,24 @@ namespace ZenviNo
         {
             try
             {
-                byte[,] ImageData = new byte[0, 0];
                 HTuple pointer, type;
                 HTuple hWidth, hHeight;
                 // GetImagePointer1 returns the first channel only. The copy assumes one byte per
                 // pixel and no row padding, so a 640x480 byte image yields 307200 bytes.
                 pointer = image.GetImagePointer1(out type, out hWidth, out hHeight);
-                Width = Convert.ToInt32((int)hWidth);
-                Height = Convert.ToInt32((int)hHeight);
+                Width = (int)hWidth;
+                Height = (int)hHeight;
                 IntPtr intPtr = (IntPtr)pointer;
-                int nwidth = (int)hWidth * (int)hHeight;
-                byte[] arrayys = new byte[nwidth];
-                Marshal.Copy(intPtr, arrayys, 0, nwidth);
+                int pixelCount = (int)hWidth * (int)hHeight;
+                byte[] pixels = new byte[pixelCount];
+                Marshal.Copy(intPtr, pixels, 0, pixelCount);
                 // Clearing the local pointer does not free anything, because the memory still
                 // belongs to the HALCON image.
                 if (intPtr != IntPtr.Zero)
                 {
                     intPtr = IntPtr.Zero;
                 }
-                return arrayys;
+                return pixels;
             }
             catch (Exception ex)
             {
@@ -1851,22 +1845,20 @@ namespace ZenviNo
                 return null;
             }
         }
-        private static byte[] ByteArrToByte(byte[,] b, int nNum1, int nNum2)
+        private static byte[] ByteArrToByte(byte[,] b, int rows, int cols)
         {
             List<byte> listBuffer = new List<byte>();
-            for (int i = 0; i < nNum1; i++)
+            for (int i = 0; i < rows; i++)
             {
-                for (int k = 0; k < nNum2; k++)
+                for (int k = 0; k < cols; k++)
                     listBuffer.Add(b[i, k]);
             }
-            byte[] buffer = listBuffer.ToArray();
-            return buffer;
+            return listBuffer.ToArray();
         }
         private Bitmap HObjectbmp(HImage image)
         {
             try
             {
-                byte[,] ImageData = new byte[0, 0];
                 HTuple pointer, type;
                 HTuple hWidth, hHeight;
 
@@ -1874,15 +1866,14 @@ namespace ZenviNo
                 // Bitmap. For a multichannel image, only the first channel is shown.
                 pointer = image.GetImagePointer1(out type, out hWidth, out hHeight);
                 IntPtr intPtr = (IntPtr)pointer;
-                int nwidth = (int)hWidth * (int)hHeight;
-                byte[] arrayys = new byte[nwidth];
-                Marshal.Copy(intPtr, arrayys, 0, nwidth);
+                int pixelCount = (int)hWidth * (int)hHeight;
+                byte[] pixels = new byte[pixelCount];
+                Marshal.Copy(intPtr, pixels, 0, pixelCount);
                 if (intPtr != IntPtr.Zero)
                 {
                     intPtr = IntPtr.Zero;
                 }
-                Bitmap bmp = ToGrayBitmap(arrayys, hWidth, hHeight);
-                return bmp;
+                return ToGrayBitmap(pixels, hWidth, hHeight);
             }
             catch (Exception ex)
             {
@@ -2010,7 +2001,6 @@ namespace ZenviNo
                 BitmapData BmpData;
                 Rectangle Rect;
                 IntPtr pBmp;
-                IntPtr pBmp0;
 
                 HImage hImage = new HImage();
                 System.Drawing.Rectangle imageBounds;
@@ -2027,8 +2017,7 @@ namespace ZenviNo
                 BmpData = bImage24.LockBits(Rect, ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
                 //将bmpData的首地址赋值给指针Iptr
                 pBmp = BmpData.Scan0;
-                pBmp0 = pBmp;
-                hImage.GenImageInterleaved(pBmp0, "bgr", bImage24.Width, bImage24.Height, -1, "byte", bImage24.Width, bImage24.Height, 0, 0, -1, 0);
+                hImage.GenImageInterleaved(pBmp, "bgr", bImage24.Width, bImage24.Height, -1, "byte", bImage24.Width, bImage24.Height, 0, 0, -1, 0);
                 bImage24.UnlockBits(BmpData);
 
                 return hImage;
@@ -2051,16 +2040,14 @@ namespace ZenviNo
                 BitmapData BmpData;
                 Rectangle Rect;
                 IntPtr pBmp;
-                IntPtr pBmp0;
                 HImage hImage = new HImage();
 
                 Rect = new Rectangle(0, 0, bImage8.Width, bImage8.Height);
                 BmpData = bImage8.LockBits(Rect, ImageLockMode.ReadOnly, PixelFormat.Format8bppIndexed);
                 pBmp = BmpData.Scan0;
-                pBmp0 = pBmp;
                 // GenImage1 copies the 8-bit data while the bits are locked. The row length is
                 // taken to be Width, so the layout matches only when the stride equals the width.
-                hImage.GenImage1("byte", bImage8.Width, bImage8.Height, pBmp0);
+                hImage.GenImage1("byte", bImage8.Width, bImage8.Height, pBmp);
                 bImage8.UnlockBits(BmpData);
 
                 return hImage;
@@ -2212,7 +2199,6 @@ namespace ZenviNo
         {
             // Counts the jobs of the scheme whose name matches the current engine. If no scheme
             // matches, the count comes from a new empty Solution.
-            int len = 0;
             Solution engine = new Solution();
             foreach (Solution item in Project.Instance.L_engineList)
             {
@@ -2221,8 +2207,7 @@ namespace ZenviNo
                     engine = Project.Instance.FindEngineByName(item.schemeName);
                 }
             }
-            len = engine.L_jobList.Count;
-            return len;
+            return engine.L_jobList.Count;
         }
         /// <summary>
         /// 窗口显示图像
