@@ -28,7 +28,7 @@ namespace ZenviNo
     public delegate void ImageScale(int camerid, double scale); //缩放比例
     public delegate void CamerNG(int operaid, bool check);//窗口的检测结果状态
     public delegate void OpenFrm(Form Frm);//窗口显示
-    public delegate void StateCthead(int a ,RunState state);//窗体运行状态变化
+    public delegate void StateCthead(int index ,RunState state);//窗体运行状态变化
     /// <summary>
     /// im may carry the snapshot shown alongside the run state.
     /// </summary>

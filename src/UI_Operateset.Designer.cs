@@ -480,7 +480,7 @@ namespace ZenviNo
             resources.ApplyResources(this.cButton1, "cButton1");
             this.cButton1.Name = "cButton1";
             this.cButton1.TextStr = "设Y中心原点";
-            this.cButton1.Clicked += new Controls.DClicked(this.cButton3_Clicked);
+            this.cButton1.Clicked += new Controls.DClicked(this.cButton1_Clicked);
             // 
             // cCheckBox2
             // 

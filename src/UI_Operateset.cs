@@ -22,7 +22,7 @@ namespace ZenviNo
         string m_selenode = null;
         string m_selename = null;
         int m_selectnum = 0;
-        bool checkonce = false;
+        bool jobIdFound = false;
 
         public UI_Operateset(C_ZaldeRen c_ZaldeRen)
         {
@@ -41,8 +41,7 @@ namespace ZenviNo
                     this.Close();
                     return;
                 }
-                int index = this.C_ZaldeRen.cloneobject.visionOperates.IndexOf(visionOperate);
-                checkonce = false;
+                jobIdFound = false;
                 // JobID is taken only if some job in the running engine has that ProjectID.
                 // Otherwise the operation keeps its previous JobID and no message is shown. The
                 // loop does not stop at the first match.
@@ -50,10 +49,10 @@ namespace ZenviNo
                 {
                     if (cthread.ProjectInfo.ProjectID == Convert.ToInt32(cNumericUpDown5.Value))
                     {
-                        checkonce = true;
+                        jobIdFound = true;
                     }
                 }
-                if (checkonce)
+                if (jobIdFound)
                 {
 
                     visionOperate.JobID = Convert.ToInt32(cNumericUpDown5.Value);
@@ -68,7 +67,7 @@ namespace ZenviNo
                 visionOperate.OperateImnum = Convert.ToInt32(cNumericUpDown8.Value);
                 // The title goes into one of six slots chosen by the current scheme, and any other
                 // value falls back to slot 0. The mapping must stay the same as the one in
-                // DGV_UnitList_CellClick, or titles load from one slot and save to another.
+                // LoadSelectedOperate, or titles load from one slot and save to another.
                 switch (this.C_ZaldeRen.pronum)
                 {
                     case programnum.方案1:
@@ -117,7 +116,6 @@ namespace ZenviNo
                 this.panel4.Visible = false;
                 this.cButton2.Visible = false;
                 this.cButton1.Visible = false;
-                TreeNode treeNode = new TreeNode();
                 foreach (VisionOperate item in this.C_ZaldeRen.cloneobject.visionOperates)
                 {
                     // This text format must match the parsing in treeView1_MouseDown. The delete
@@ -132,7 +130,7 @@ namespace ZenviNo
             }
         }
 
-        private void DGV_UnitList_CellClick()
+        private void LoadSelectedOperate()
         {
             try
             {
@@ -145,16 +143,16 @@ namespace ZenviNo
                 visionOperate.UIoperateload();
                 this.cTextBox2.TextStr = visionOperate.Operatename;
                 this.cNumericUpDown1.Value = visionOperate.Scale;
-                this.cNumericUpDown3.Value = Convert.ToDouble(visionOperate.OringinY);
-                this.cNumericUpDown4.Value = Convert.ToDouble(visionOperate.OringinX);
-                this.cNumericUpDown5.Value = Convert.ToDouble(visionOperate.JobID);
-                this.cNumericUpDown7.Value = Convert.ToDouble(visionOperate.CamerID);
-                this.cNumericUpDown8.Value = Convert.ToDouble(visionOperate.OperateImnum);
+                this.cNumericUpDown3.Value = visionOperate.OringinY;
+                this.cNumericUpDown4.Value = visionOperate.OringinX;
+                this.cNumericUpDown5.Value = visionOperate.JobID;
+                this.cNumericUpDown7.Value = visionOperate.CamerID;
+                this.cNumericUpDown8.Value = visionOperate.OperateImnum;
 
                 this.cTextBox3.TextStr = visionOperate.m_camerwh;
                 this.cTextBox1.TextStr = visionOperate.m_Camertype;
-                this.cNumericUpDown10.Value = Convert.ToDouble(visionOperate.m_Gain);
-                this.cNumericUpDown11.Value = Convert.ToDouble(visionOperate.m_ExposeTime);
+                this.cNumericUpDown10.Value = visionOperate.m_Gain;
+                this.cNumericUpDown11.Value = visionOperate.m_ExposeTime;
                 this.cCheckBox2.Checked = visionOperate.Showorigin;
                 this.txtTrigger.TextStr = visionOperate.addTrigger;
                 this.txtIsWrite.TextStr = visionOperate.addIsWrite;
@@ -219,20 +217,19 @@ namespace ZenviNo
         /// <summary>
         /// This is wired to cButton1, labelled "设Y中心原点". cButton2_Clicked handles the X button.
         /// </summary>
-        private void cButton3_Clicked()
+        private void cButton1_Clicked()
         {
             try
             {
                 int index = this.C_ZaldeRen.cloneobject.visionOperates.IndexOf(visionOperate);
                 // The centre is half the stored height, e.g. a height of 1944 gives 972. A height
-                // of 1945 also gives 972, whether m_Height is integral or a double rounded to
-                // even.
-                this.C_ZaldeRen.cloneobject.visionOperates[index].OringinY = Convert.ToInt32(this.C_ZaldeRen.cloneobject.visionOperates[index].m_Height / 2);
-                visionOperate.GetoriginY(index, Convert.ToInt32(this.C_ZaldeRen.cloneobject.visionOperates[index].m_Height / 2));
+                // of 1945 also gives 972.
+                this.C_ZaldeRen.cloneobject.visionOperates[index].OringinY = this.C_ZaldeRen.cloneobject.visionOperates[index].m_Height / 2;
+                visionOperate.GetoriginY(index, this.C_ZaldeRen.cloneobject.visionOperates[index].m_Height / 2);
                 // If setting Value raises ValueChanged, the equality check in
                 // cNumericUpDown3_ValueChanged finds OringinY already equal. It then skips a
                 // second log entry and a second GetoriginY call.
-                this.cNumericUpDown3.Value = Convert.ToDouble(visionOperate.OringinY);
+                this.cNumericUpDown3.Value = visionOperate.OringinY;
             }
             catch (Exception err)
             {
@@ -246,9 +243,9 @@ namespace ZenviNo
             try
             {
                 int index = this.C_ZaldeRen.cloneobject.visionOperates.IndexOf(visionOperate);
-                this.C_ZaldeRen.cloneobject.visionOperates[index].OringinX = Convert.ToInt32(this.C_ZaldeRen.cloneobject.visionOperates[index].m_Width / 2);
-                visionOperate.GetoriginX(index, Convert.ToInt32(this.C_ZaldeRen.cloneobject.visionOperates[index].m_Width / 2));
-                this.cNumericUpDown4.Value = Convert.ToDouble(visionOperate.OringinX);
+                this.C_ZaldeRen.cloneobject.visionOperates[index].OringinX = this.C_ZaldeRen.cloneobject.visionOperates[index].m_Width / 2;
+                visionOperate.GetoriginX(index, this.C_ZaldeRen.cloneobject.visionOperates[index].m_Width / 2);
+                this.cNumericUpDown4.Value = visionOperate.OringinX;
             }
             catch (Exception err)
             {
@@ -263,29 +260,29 @@ namespace ZenviNo
             try
             {
 
-                TreeNode nextNode = treeView1.GetNodeAt(e.X, e.Y);
-                if (nextNode != null)
+                TreeNode clickedNode = treeView1.GetNodeAt(e.X, e.Y);
+                if (clickedNode != null)
                 {
                     this.panel4.Visible = true;
                     // The root node is matched by its text in either language. Clicking it hides
-                    // the editor, so only child nodes reach DGV_UnitList_CellClick.
-                    if (nextNode.Text =="操作类集合" ||nextNode.Text == "Operation classes")
+                    // the editor, so only child nodes reach LoadSelectedOperate.
+                    if (clickedNode.Text =="操作类集合" ||clickedNode.Text == "Operation classes")
                     {
                         this.panel4.Visible = false;
                         this.cButton2.Visible = false;
                         this.cButton1.Visible = false;
                         return;
                     }
-                    treeView1.SelectedNode = nextNode;
+                    treeView1.SelectedNode = clickedNode;
                     m_selenode = treeView1.SelectedNode.Text;
                     // Node text is "Index-Operatename", as built in UI_Operateset_Load. The split
                     // is at the first dash, so a name with its own dashes stays whole: "3-定位-A"
-                    // gives m_selectnum 3 and m_selename "定位-A". Text with no dash makes p -1,
+                    // gives m_selectnum 3 and m_selename "定位-A". Text with no dash makes dashIndex -1,
                     // Substring(0, -1) throws, and the catch logs it.
-                    int p = m_selenode.IndexOf("-");
-                    m_selename = m_selenode.Substring(p + 1);
-                    m_selectnum = Convert.ToInt32 (m_selenode.Substring (0,p));
-                    DGV_UnitList_CellClick();
+                    int dashIndex = m_selenode.IndexOf("-");
+                    m_selename = m_selenode.Substring(dashIndex + 1);
+                    m_selectnum = Convert.ToInt32 (m_selenode.Substring (0,dashIndex));
+                    LoadSelectedOperate();
                 }
                 else
                 {
@@ -334,9 +331,9 @@ namespace ZenviNo
                 this.cButton2.Visible = false;
                 this.cButton1.Visible = false;
                 this.treeView1.Nodes[0].Nodes.Clear();
-                foreach (VisionOperate item2 in this.C_ZaldeRen.cloneobject.visionOperates)
+                foreach (VisionOperate item in this.C_ZaldeRen.cloneobject.visionOperates)
                 {
-                    treeView1.Nodes[0].Nodes.Add("", item2.Index.ToString() + "-" + item2.Operatename, 0, 0);
+                    treeView1.Nodes[0].Nodes.Add("", item.Index.ToString() + "-" + item.Operatename, 0, 0);
                 }
                 this.C_ZaldeRen.cloneobject.SaveOperate(this.C_ZaldeRen);
             }
@@ -560,7 +557,7 @@ namespace ZenviNo
                 return;
             }
             // Combo items are ordered camera, single photo, photo folder, resource photo. This
-            // order must match the designer's Items and the switch in DGV_UnitList_CellClick.
+            // order must match the designer's Items and the switch in LoadSelectedOperate.
             switch (this.cComboBox1.SelectedIndex)
             {
                 case 0:
@@ -616,9 +613,9 @@ namespace ZenviNo
                 // is cleared, so on an exception the typed name stays in the box.
                 this.C_ZaldeRen.NewViperator(txtOperateName.TextStr);
                 this.treeView1.Nodes[0].Nodes.Clear();
-                foreach (VisionOperate item2 in this.C_ZaldeRen.cloneobject.visionOperates)
+                foreach (VisionOperate item in this.C_ZaldeRen.cloneobject.visionOperates)
                 {
-                    treeView1.Nodes[0].Nodes.Add("", item2.Index.ToString() + "-" + item2.Operatename, 0, 0);
+                    treeView1.Nodes[0].Nodes.Add("", item.Index.ToString() + "-" + item.Operatename, 0, 0);
                 }
                 this.C_ZaldeRen.cloneobject.SaveOperate(this.C_ZaldeRen);
                 txtOperateName.TextStr = "";
